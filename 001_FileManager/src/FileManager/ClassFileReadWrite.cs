@@ -1,0 +1,73 @@
+using System.IO;
+using System.Collections;
+
+namespace ClassLibraryPRILALIA.FileManager
+{
+	public class ClassFileReadWrite
+	{
+		static private ClassFileReadWrite InstanceClassFileReadWrite = null;
+		static private int nClassFileReadWrite = 0;
+		static public ClassFileReadWrite INSTANCE
+		{
+			get
+			{
+				if(InstanceClassFileReadWrite == null)
+				{
+					InstanceClassFileReadWrite = new ClassFileReadWrite();
+					nClassFileReadWrite++;
+				}
+				return InstanceClassFileReadWrite;
+			}
+		}	
+		public bool fileWrite(string FILENAME, ref ArrayList arSettingList)
+		{   
+			string FILEPATH 	= "./" + FILENAME.ToString() + ".txt";			
+			System.IO.FileInfo 	fi 		= new System.IO.FileInfo(FILEPATH.ToString());
+			System.IO.StreamWriter 	sWriter = fi.CreateText();
+			bool ret = false;				
+
+			try
+			{
+				for(int i=0;i<arSettingList.Count;i++)
+					sWriter.WriteLine(arSettingList[i].ToString());
+				ret = true;
+			}
+			catch
+			{
+				ret = false;
+			}
+			finally
+			{
+				sWriter.Close(); 
+			}
+			return ret;
+		}
+		public bool fileRead(string FILENAME, ref ArrayList arSettingList)	
+		{
+			string strLine	= "";
+			bool ret = false;			
+			string FILEPATH	= "./" + FILENAME.ToString() + ".txt";
+			if(File.Exists(FILEPATH)) 
+			{
+				using(FileStream fileStream = new FileStream(FILEPATH.ToString(), FileMode.Open, FileAccess.Read, FileShare.None))
+				{
+					using(StreamReader sr = new StreamReader(fileStream))
+					{
+						while ((strLine = sr.ReadLine()) != null)
+							arSettingList.Add(strLine.ToString());
+						ret = true;
+					}
+				}
+			}
+			else 
+			{				 
+				using(FileStream fileStream = new FileStream(FILEPATH.ToString(), FileMode.OpenOrCreate, FileAccess.Write))
+				{
+					StreamWriter sw = new StreamWriter(fileStream);				
+					ret = true;
+				}
+			}
+			return ret;
+		}			
+	}
+}

@@ -1,0 +1,107 @@
+using System;
+using System.IO;
+using System.Collections;
+using System.Security.Cryptography;
+
+namespace ClassLibraryRENREVEL.Utility
+{
+    /// <summary>
+    /// ClassConfigData에 대한 요약 설명입니다.
+    /// </summary>
+    public class ClassConfigData {
+        private const int N_IV_SIZE = 16;
+        private const int N_KEY_SIZE = 32;
+        private static ClassConfigData InstanceClassConfigData;
+        private static int nClassConfigDataInvoke;
+        private byte[] Key;
+        private byte[] IV;
+
+        public ClassConfigData() {
+            InstanceClassConfigData = this;
+            nClassConfigDataInvoke = 0;
+            Key = new byte[N_KEY_SIZE];
+            IV = new byte[N_IV_SIZE];
+        }
+        public static ClassConfigData INSTANCE {
+            get {
+                if (InstanceClassConfigData == null) {
+                    InstanceClassConfigData = new ClassConfigData();
+                    nClassConfigDataInvoke++;
+                }
+                return InstanceClassConfigData;
+            }
+        }
+
+        private void initKey() {
+            //random 개념 적용
+            IV = AesEncryption.AesFunc.GenerateIV();
+            Key = AesEncryption.AesFunc.GenerateKey();
+        }
+
+        private byte[] stringEnc(string str) {
+            return AesEncryption.AesFunc.EnCrypted(str, Key, IV);
+        }
+
+        private string stringDec(byte[] byteData) {
+            return AesEncryption.AesFunc.DeCrypted(byteData, Key, IV);
+        }
+
+        public bool dataEncryptioinToFile(string strFileName, ref ArrayList arList) {
+            FileStream fsFile = new FileStream(strFileName, FileMode.Create, FileAccess.Write);
+            byte[] byteData;
+            try {
+                initKey();
+                fsFile.Write(Key, 0, N_KEY_SIZE);
+                fsFile.Write(IV, 0, N_IV_SIZE);
+                fsFile.WriteByte((byte)arList.Count);
+                for (int i = 0; i < arList.Count; i++) {
+                    byteData = stringEnc(arList[i].ToString());
+                    fsFile.WriteByte((byte)byteData.Length);
+                    fsFile.Write(byteData, 0, byteData.Length);
+                }
+            }
+            catch {
+                fsFile.Close();
+                return false;
+            }
+            fsFile.Close();
+            return true;
+        }
+
+        public bool fileDecryptionToData(string strFileName, ref ArrayList arList) {
+            FileStream fs = null;
+            try {
+                fs = new FileStream(strFileName, FileMode.Open, FileAccess.Read);
+            }
+            catch {
+                return false;
+            }
+            int iCnt;
+            int itmpCnt;
+            byte[] byteData;
+            string strData;
+            try {
+                fs.Read(Key, 0, N_KEY_SIZE);
+                fs.Read(IV, 0, N_IV_SIZE);
+                iCnt = fs.ReadByte();
+
+                for (int i = 0; i < iCnt; i++) {
+                    itmpCnt = fs.ReadByte();
+                    byteData = new byte[itmpCnt];
+                    fs.Read(byteData, 0, itmpCnt);
+                    strData = stringDec(byteData);
+                    arList.Add(strData);
+                    byteData = null;
+                }
+            }
+            catch (Exception e) {
+                string strMessage = e.Message;
+                fs.Close();
+                return false;
+            }
+            fs.Close();
+            return true;
+        }
+
+    }
+}
