@@ -1,5 +1,4 @@
 using System;
-using Magic.Local.Library;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
