@@ -336,8 +336,8 @@ namespace NewObroRel.Components
 				".Battle, T_obrorel_charinfo.win, T_obrorel_charinfo.Draw, T_obrorel_charinfo.Lose, T" +
 				"_obrorel_charinfo.Experience, T_obrorel_charinfo.AdminLevel, T_obrorel_charCash.GEM, " +
 				"T_obrorel_charCash.MCASH, T_obrorel_charCash.O2CASH, T_obrorel_charCash.MUSICCASH, T_" +
-				"obrorel_charCash.ITEMCASH FROM T_obrorel_charinfo INNER JOIN T_obrorel_charCash ON T_o" +
-				"2jam_charinfo.USER_INDEX_ID = T_obrorel_charCash.USER_INDEX_ID WHERE (T_obrorel_char" +
+				"obrorel_charCash.ITEMCASH FROM T_obrorel_charinfo INNER JOIN T_obrorel_charCash ON T_obrorel_charinfo" +
+				".USER_INDEX_ID = T_obrorel_charCash.USER_INDEX_ID WHERE (T_obrorel_char" +
 				"info.USER_INDEX_ID = @Param1)";
 			this.sqlCommandIndexIDToCharInfo.Connection = this.sqlConnectionGameDB;
 			this.sqlCommandIndexIDToCharInfo.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Param1", System.Data.SqlDbType.Int, 4, "USER_INDEX_ID"));
@@ -409,8 +409,8 @@ namespace NewObroRel.Components
 				", EQUIP2, (SELECT NAME FROM T_OBROREL_ITEM_DATA WHERE ID = EQUIP2) AS NAME2, EQUIP3" +
 				", (SELECT NAME FROM T_OBROREL_ITEM_DATA WHERE ID = EQUIP3) AS NAME3, EQUIP4, (SELEC" +
 				"T NAME FROM T_OBROREL_ITEM_DATA WHERE ID = EQUIP4) AS NAME4, EQUIP5, (SELECT NAME F" +
-				"ROM T_OBROREL_ITEM_DATA WHERE ID = EQUIP5) AS NAME5, EQUIP6, (SELECT NAME FROM T_O2" +
-				"JAM_ITEM_DATA WHERE ID = EQUIP6) AS NAME6, EQUIP7, (SELECT NAME FROM T_OBROREL_ITEM" +
+				"ROM T_OBROREL_ITEM_DATA WHERE ID = EQUIP5) AS NAME5, EQUIP6, (SELECT NAME FROM T_OBROREL" +
+				"_ITEM_DATA WHERE ID = EQUIP6) AS NAME6, EQUIP7, (SELECT NAME FROM T_OBROREL_ITEM" +
 				"_DATA WHERE ID = EQUIP7) AS NAME7, EQUIP8, (SELECT NAME FROM T_OBROREL_ITEM_DATA WH" +
 				"ERE ID = EQUIP8) AS NAME8, EQUIP9, (SELECT NAME FROM T_OBROREL_ITEM_DATA WHERE ID =" +
 				" EQUIP9) AS NAME9, EQUIP10, (SELECT NAME FROM T_OBROREL_ITEM_DATA WHERE ID = EQUIP1" +

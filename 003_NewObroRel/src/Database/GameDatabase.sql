@@ -1,0 +1,219 @@
+-- ObroRel game database: the tables, columns and procedure that NewObroRel uses (T-SQL, SQL Server).
+-- Run it in the game database (the catalog named in DB Connection).
+
+CREATE TABLE T_obrorel_charinfo (
+	USER_INDEX_ID int NOT NULL PRIMARY KEY,
+	USER_ID varchar(20) NOT NULL UNIQUE,
+	USER_NICKNAME varchar(20) NOT NULL,
+	Sex int NOT NULL DEFAULT 1,					-- 1 male, 0 female
+	[Level] int NOT NULL DEFAULT 1,
+	Battle int NOT NULL DEFAULT 0,
+	win int NOT NULL DEFAULT 0,
+	Draw int NOT NULL DEFAULT 0,
+	Lose int NOT NULL DEFAULT 0,
+	Experience int NOT NULL DEFAULT 0,
+	AdminLevel int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE T_obrorel_charCash (
+	USER_INDEX_ID int NOT NULL PRIMARY KEY,
+	GEM int NOT NULL DEFAULT 0,
+	MCASH int NOT NULL DEFAULT 0,
+	O2CASH int NOT NULL DEFAULT 0,
+	MUSICCASH int NOT NULL DEFAULT 0,
+	ITEMCASH int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE T_obrorel_item (
+	USER_INDEX_ID int NOT NULL PRIMARY KEY,
+	EQUIP1 smallint NOT NULL DEFAULT 0, EQUIP2 smallint NOT NULL DEFAULT 0, EQUIP3 smallint NOT NULL DEFAULT 0,
+	EQUIP4 smallint NOT NULL DEFAULT 0, EQUIP5 smallint NOT NULL DEFAULT 0, EQUIP6 smallint NOT NULL DEFAULT 0,
+	EQUIP7 smallint NOT NULL DEFAULT 0, EQUIP8 smallint NOT NULL DEFAULT 0, EQUIP9 smallint NOT NULL DEFAULT 0,
+	EQUIP10 smallint NOT NULL DEFAULT 0, EQUIP11 smallint NOT NULL DEFAULT 0, EQUIP12 smallint NOT NULL DEFAULT 0,
+	EQUIP13 smallint NOT NULL DEFAULT 0, EQUIP14 smallint NOT NULL DEFAULT 0, EQUIP15 smallint NOT NULL DEFAULT 0,
+	EQUIP16 smallint NOT NULL DEFAULT 0,
+	BAG1 smallint NOT NULL DEFAULT 0, BAG2 smallint NOT NULL DEFAULT 0, BAG3 smallint NOT NULL DEFAULT 0,
+	BAG4 smallint NOT NULL DEFAULT 0, BAG5 smallint NOT NULL DEFAULT 0, BAG6 smallint NOT NULL DEFAULT 0,
+	BAG7 smallint NOT NULL DEFAULT 0, BAG8 smallint NOT NULL DEFAULT 0, BAG9 smallint NOT NULL DEFAULT 0,
+	BAG10 smallint NOT NULL DEFAULT 0, BAG11 smallint NOT NULL DEFAULT 0, BAG12 smallint NOT NULL DEFAULT 0,
+	BAG13 smallint NOT NULL DEFAULT 0, BAG14 smallint NOT NULL DEFAULT 0, BAG15 smallint NOT NULL DEFAULT 0,
+	BAG16 smallint NOT NULL DEFAULT 0, BAG17 smallint NOT NULL DEFAULT 0, BAG18 smallint NOT NULL DEFAULT 0,
+	BAG19 smallint NOT NULL DEFAULT 0, BAG20 smallint NOT NULL DEFAULT 0, BAG21 smallint NOT NULL DEFAULT 0,
+	BAG22 smallint NOT NULL DEFAULT 0, BAG23 smallint NOT NULL DEFAULT 0, BAG24 smallint NOT NULL DEFAULT 0,
+	BAG25 smallint NOT NULL DEFAULT 0, BAG26 smallint NOT NULL DEFAULT 0, BAG27 smallint NOT NULL DEFAULT 0,
+	BAG28 smallint NOT NULL DEFAULT 0, BAG29 smallint NOT NULL DEFAULT 0, BAG30 smallint NOT NULL DEFAULT 0
+);
+
+CREATE TABLE T_obrorel_item_data (
+	ID int NOT NULL PRIMARY KEY,
+	NAME varchar(50) NOT NULL,
+	KIND int NOT NULL DEFAULT 0,
+	PLANET int NOT NULL DEFAULT 0,
+	VAL int NOT NULL DEFAULT 2,					-- 0 female, 1 male, 2 both
+	EFFECT int NOT NULL DEFAULT 0,
+	JUSTICE int NOT NULL DEFAULT 0,
+	LIFE int NOT NULL DEFAULT 0,
+	PRICE_KIND int NOT NULL DEFAULT 0,
+	GEM int NOT NULL DEFAULT 0,
+	MCASH int NOT NULL DEFAULT 0,
+	O2CASH int NOT NULL DEFAULT 0,
+	POSITION int NOT NULL DEFAULT 0,
+	COMPANY_ID int NOT NULL DEFAULT 0,
+	DESCRIBE varchar(500) NULL,
+	UPDATE_TIME datetime NOT NULL DEFAULT (GETDATE())
+);
+
+CREATE TABLE T_obrorel_item_data_attribute (
+	ITEM_INDEX_ID int NOT NULL PRIMARY KEY,
+	ITEM_NAME varchar(50) NOT NULL,
+	ITEM_USE_COUNT int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE T_obrorel_music_data (
+	ID int NOT NULL PRIMARY KEY,
+	TITLE varchar(64) NOT NULL,
+	ARTIST varchar(32) NULL,
+	EDITOR varchar(32) NULL,
+	GENRE varchar(32) NULL,
+	FILE_NAME varchar(32) NULL,
+	GENRE_CODE int NOT NULL DEFAULT 0,
+	NOTE_LEVEL_EASY int NOT NULL DEFAULT 0, NOTE_LEVEL_NORMAL int NOT NULL DEFAULT 0, NOTE_LEVEL_HARD int NOT NULL DEFAULT 0,
+	NOTE_COUNT_EASY int NOT NULL DEFAULT 0, NOTE_COUNT_NORMAL int NOT NULL DEFAULT 0, NOTE_COUNT_HARD int NOT NULL DEFAULT 0,
+	NOTE_COUNT_EASY_ALL int NOT NULL DEFAULT 0, NOTE_COUNT_NORMAL_ALL int NOT NULL DEFAULT 0, NOTE_COUNT_HARD_ALL int NOT NULL DEFAULT 0,
+	CELL_COUNT_EASY int NOT NULL DEFAULT 0, CELL_COUNT_NORMAL int NOT NULL DEFAULT 0, CELL_COUNT_HARD int NOT NULL DEFAULT 0,
+	CELL_COUNT_NOTE_EASY int NOT NULL DEFAULT 0, CELL_COUNT_NOTE_NORMAL int NOT NULL DEFAULT 0, CELL_COUNT_NOTE_HARD int NOT NULL DEFAULT 0,
+	BPM int NOT NULL DEFAULT 0,
+	GEM int NOT NULL DEFAULT 0,
+	MCASH int NOT NULL DEFAULT 0,
+	O2CASH int NOT NULL DEFAULT 0,
+	COMPANY_ID int NOT NULL DEFAULT 0,
+	PLAY_TIME_EASY int NOT NULL DEFAULT 0, PLAY_TIME_NORMAL int NOT NULL DEFAULT 0, PLAY_TIME_HARD int NOT NULL DEFAULT 0,
+	VERSION varchar(16) NULL,
+	UPDATE_TIME datetime NOT NULL DEFAULT (GETDATE())
+);
+
+CREATE TABLE T_obrorel_musiclist (
+	USER_INDEX_ID int NOT NULL,
+	MUSIC_ID int NOT NULL,
+	PRIMARY KEY (USER_INDEX_ID, MUSIC_ID)
+);
+
+CREATE TABLE T_obrorel_company_music_item (
+	COMPANY_ID int NOT NULL PRIMARY KEY,
+	COMPANY_NAME varchar(30) NOT NULL,
+	ARTIST varchar(30) NULL
+);
+
+CREATE TABLE T_obrorel_SetItem_Info (
+	SetItemID int NOT NULL PRIMARY KEY,
+	SetItemTitle varchar(200) NOT NULL,
+	DCRate float NOT NULL DEFAULT 0,
+	SexFlag varchar(1) NULL,
+	RegDate datetime NOT NULL DEFAULT (GETDATE()),
+	ValidFlag char(1) NOT NULL DEFAULT '0'
+);
+
+CREATE TABLE T_obrorel_SetItem_Data (
+	PartItemID int IDENTITY(1,1) NOT NULL,
+	SetItemID int NOT NULL,
+	ItemType char(1) NOT NULL,
+	ItemID int NOT NULL,
+	ItemGem int NOT NULL DEFAULT 0,
+	ItemMCash int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE T_o2jam_Message (
+	MessageID int IDENTITY(1,1) NOT NULL,
+	SenderIndexID int NOT NULL,
+	SenderID varchar(20) NOT NULL,
+	SenderNickName varchar(20) NOT NULL,
+	ReceiverIndexID int NOT NULL,
+	ReceiverID varchar(20) NOT NULL,
+	ReceiverNickName varchar(20) NOT NULL,
+	Title varchar(100) NULL,
+	Content varchar(1000) NULL,
+	WriteDate datetime NOT NULL DEFAULT (GETDATE()),
+	ReadDate datetime NULL
+);
+
+CREATE TABLE T_obrorel_gift_item (
+	GiftID int IDENTITY(1,1) NOT NULL,
+	User_Index_ID int NOT NULL,
+	ItemID int NOT NULL,
+	Sender_Index_ID int NOT NULL,
+	SenderNickName varchar(20) NOT NULL,
+	SendDate datetime NOT NULL DEFAULT (GETDATE())
+);
+
+CREATE TABLE T_obrorel_gift_music (
+	GiftID int IDENTITY(1,1) NOT NULL,
+	User_Index_ID int NOT NULL,
+	Music_ID int NOT NULL,
+	Sender_Index_ID int NOT NULL,
+	SenderNickName varchar(20) NOT NULL,
+	SendDate datetime NOT NULL DEFAULT (GETDATE())
+);
+
+CREATE TABLE T_obrorel_banishment (
+	USER_INDEX_ID int NOT NULL,
+	USER_ID varchar(50) NOT NULL,
+	Ban_Date datetime NULL
+);
+
+CREATE TABLE T_obrorel_tool_admin (
+	USER_ID varchar(20) NOT NULL PRIMARY KEY,
+	USER_PASSWORD varchar(20) NOT NULL,
+	ADMIN_LEVEL int NOT NULL					-- 0 all, 1 CRM, 2 Patch, 3 DB Manager, 4 Announcement, 5 Gift, 6 Administrator, 8 IP
+);
+
+-- the game servers keep their logins in tempdb
+CREATE TABLE tempdb.dbo.TEMP_T_obrorel_login (
+	USER_INDEX_ID int NOT NULL,
+	USER_ID varchar(20) NOT NULL,
+	GATEWAY_ADDR varchar(15) NOT NULL,
+	GATEWAY_PORT int NOT NULL,
+	LOGIN_TIME datetime NOT NULL DEFAULT (GETDATE())
+);
+
+CREATE TABLE T_obrorel_count_today (
+	today_user_count int NOT NULL DEFAULT 0,
+	today_user_count_all int NOT NULL DEFAULT 0,
+	reg_date datetime NOT NULL DEFAULT (GETDATE())
+);
+
+CREATE TABLE T_obrorel_version (
+	VER_GAME varchar(16) NOT NULL,
+	VER_PATCH varchar(16) NOT NULL,
+	VER_LAUNCH varchar(16) NOT NULL,
+	VER_MUSIC varchar(16) NOT NULL
+);
+
+CREATE TABLE T_obrorel_permit_IP (
+	INDEX_ID int IDENTITY(1,1) NOT NULL,
+	Permit_IP varchar(15) NOT NULL UNIQUE
+);
+
+CREATE TABLE T_obrorel_Intercept_IP (
+	SEQ int IDENTITY(1,1) NOT NULL,
+	CLASS_A_1 int NOT NULL, CLASS_B_1 int NOT NULL, CLASS_C_1 int NOT NULL, CLASS_D_1 int NOT NULL,
+	CLASS_A_2 int NOT NULL, CLASS_B_2 int NOT NULL, CLASS_C_2 int NOT NULL, CLASS_D_2 int NOT NULL,
+	CountryCode varchar(2) NOT NULL,
+	REGDATE datetime NOT NULL DEFAULT (GETDATE())
+);
+
+CREATE TABLE T_obrorel_certify_Country_IP (
+	SEQ int IDENTITY(1,1) NOT NULL,
+	CLASS_A_1 int NOT NULL, CLASS_B_1 int NOT NULL, CLASS_C_1 int NOT NULL, CLASS_D_1 int NOT NULL,
+	CLASS_A_2 int NOT NULL, CLASS_B_2 int NOT NULL, CLASS_C_2 int NOT NULL, CLASS_D_2 int NOT NULL,
+	CountryCode varchar(2) NOT NULL,
+	REGDATE datetime NOT NULL DEFAULT (GETDATE())
+);
+GO
+
+-- a ring (attribute item) given to a user: one more use of that item
+CREATE PROCEDURE P_obrorel_edit_attr_item
+	@USERINDEXID int,
+	@SELECTEDITEM int
+AS
+	UPDATE T_obrorel_item_data_attribute SET ITEM_USE_COUNT = ITEM_USE_COUNT + 1 WHERE ITEM_INDEX_ID = @SELECTEDITEM
+GO
