@@ -1,10 +1,12 @@
 using System;
 using System.Windows.Forms;
+using NewObroRel.Forms;
+using NewObroRel.UserControls;
 
 namespace NewObroRel
 {
 	/// <summary>
-	/// 프로그램 시작
+	/// 프로그램 시작 : 저장된 DB 연결 정보를 읽고 메인 화면을 띄운다
 	/// </summary>
 	public class Program
 	{
@@ -12,7 +14,8 @@ namespace NewObroRel
 		static void Main()
 		{
 			Application.EnableVisualStyles();
-			Application.Run(new Form());
+			UserControlSettingDBConnection.LoadDBConnection();
+			Application.Run(FormMain.INSTANCE);
 		}
 	}
 }

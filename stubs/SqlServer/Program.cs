@@ -5,7 +5,7 @@
 //
 //   mono SqlServer.exe [--port 1433] [--db game.db] [--schema GameDatabase.sql] [--user sa] [--password pw]
 //                      [--load sample-data.sql]
-// The database is created from the schema file when the database file is new; --load runs one more .sql file.
+// The database is created from the schema file (and the --load file, e.g. sample data) when the database file is new.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -42,7 +42,7 @@ namespace SqlServerStandIn
 			if (options["schema"] != "")
 				engine.LoadScript(File.ReadAllText(options["schema"]), bIsNew);
 			if (options["load"] != "")
-				engine.LoadScript(File.ReadAllText(options["load"]), true);
+				engine.LoadScript(File.ReadAllText(options["load"]), bIsNew);
 
 			TcpListener listener = new TcpListener(IPAddress.Loopback, int.Parse(options["port"]));
 			listener.Start();

@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace NewObroRel.Tests
+{
+	/// <summary> Reaches the designer fields of forms and controls and clicks their buttons as a user does </summary>
+	public static class Ui
+	{
+		public static T Get<T>(object owner, string strField)
+		{
+			for (Type type = owner.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(strField, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+				if (field != null)
+					return (T)field.GetValue(owner);
+			}
+			throw new MissingFieldException(owner.GetType().Name, strField);
+		}
+
+		public static void Click(object owner, string strButton)
+		{
+			Control button = Get<Control>(owner, strButton);
+			typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+		}
+
+		public static void SetText(object owner, string strField, string strText)
+		{
+			Get<Control>(owner, strField).Text = strText;
+		}
+
+		/// <summary> Runs in a fresh working folder (the program keeps its .dat files in the working folder) </summary>
+		public static string NewWorkingFolder()
+		{
+			string strFolder = Path.Combine(Path.GetTempPath(), "newobrorel-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(strFolder);
+			Environment.CurrentDirectory = strFolder;
+			return strFolder;
+		}
+	}
+
+	/// <summary> Closes every MessageBox the program shows while it is alive, keeping their texts </summary>
+	public sealed class MessageBoxes : IDisposable
+	{
+		public readonly List<string> Texts = new List<string>();
+		private readonly Timer timer = new Timer();
+
+		public MessageBoxes()
+		{
+			timer.Interval = 50;
+			timer.Tick += Tick;
+			timer.Start();
+		}
+
+		private void Tick(object sender, EventArgs e)
+		{
+			foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+			{
+				if (form.GetType().FullName != "System.Windows.Forms.MessageBox+MessageBoxForm")
+					continue;
+				Texts.Add(Ui.Get<string>(form, "msgbox_text"));
+				form.Close();
+			}
+		}
+
+		public void Dispose()
+		{
+			timer.Stop();
+			timer.Dispose();
+		}
+	}
+}
