@@ -16,11 +16,11 @@ INSERT INTO T_obrorel_charCash (USER_INDEX_ID, GEM, MCASH, O2CASH, MUSICCASH, IT
 INSERT INTO T_obrorel_charCash (USER_INDEX_ID, GEM, MCASH, O2CASH, MUSICCASH, ITEMCASH) VALUES (1002, 40, 1200, 0, 0, 0);
 INSERT INTO T_obrorel_charCash (USER_INDEX_ID, GEM, MCASH, O2CASH, MUSICCASH, ITEMCASH) VALUES (1003, 0, 100, 50, 0, 0);
 
-INSERT INTO T_obrorel_item_data (ID, NAME, KIND, VAL, GEM, MCASH, DESCRIBE) VALUES (1, 'Red Guitar', 1, 2, 0, 300, 'An instrument');
-INSERT INTO T_obrorel_item_data (ID, NAME, KIND, VAL, GEM, MCASH, DESCRIBE) VALUES (2, 'Spiky Hair', 2, 1, 0, 100, 'Hair for men');
-INSERT INTO T_obrorel_item_data (ID, NAME, KIND, VAL, GEM, MCASH, DESCRIBE) VALUES (3, 'Long Hair', 2, 0, 0, 100, 'Hair for women');
-INSERT INTO T_obrorel_item_data (ID, NAME, KIND, VAL, GEM, MCASH, DESCRIBE) VALUES (4, 'Silver Ring', 3, 2, 5, 0, 'A ring');
-INSERT INTO T_obrorel_item_data (ID, NAME, KIND, VAL, GEM, MCASH, DESCRIBE) VALUES (5, 'Black Jacket', 6, 2, 0, 500, 'A jacket');
+INSERT INTO T_obrorel_item_data (ID, NAME, KIND, VAL, GEM, MCASH, DESCRIBE) VALUES (1, 'Red Guitar', 15, 2, 0, 300, 'An instrument');
+INSERT INTO T_obrorel_item_data (ID, NAME, KIND, VAL, GEM, MCASH, DESCRIBE) VALUES (2, 'Spiky Hair', 6, 1, 0, 100, 'Hair for men');
+INSERT INTO T_obrorel_item_data (ID, NAME, KIND, VAL, GEM, MCASH, DESCRIBE) VALUES (3, 'Long Hair', 6, 0, 0, 100, 'Hair for women');
+INSERT INTO T_obrorel_item_data (ID, NAME, KIND, VAL, GEM, MCASH, DESCRIBE) VALUES (4, 'Silver Ring', 11, 2, 5, 0, 'A ring');
+INSERT INTO T_obrorel_item_data (ID, NAME, KIND, VAL, GEM, MCASH, DESCRIBE) VALUES (5, 'Black Jacket', 19, 2, 0, 500, 'A jacket');
 
 INSERT INTO T_obrorel_item (USER_INDEX_ID, EQUIP1, EQUIP2, BAG1, BAG2) VALUES (1001, 1, 2, 4, 5);
 INSERT INTO T_obrorel_item (USER_INDEX_ID, EQUIP2, BAG1) VALUES (1002, 3, 1);

@@ -34,9 +34,18 @@ namespace NewObroRel.Tests
 				}
 			}
 			db.DisConnect();
+			foreach (string strJunk in JUNK)
+				GameDb.Execute("DELETE FROM " + strJunk + " >= 900000");
 			Assert.True(nCommand > 60);
 			Assert.Empty(failures);
 		}
+
+		// the rows those statements add, keyed by the unique numbers they were given
+		private static string[] JUNK = { "T_obrorel_music_data WHERE ID", "T_obrorel_item_data WHERE ID",
+			"T_obrorel_SetItem_Info WHERE SetItemID", "T_obrorel_SetItem_Data WHERE SetItemID", "T_obrorel_company_music_item WHERE COMPANY_ID",
+			"T_obrorel_musiclist WHERE USER_INDEX_ID", "T_obrorel_gift_item WHERE User_Index_ID", "T_obrorel_gift_music WHERE User_Index_ID",
+			"T_obrorel_banishment WHERE USER_INDEX_ID", "T_obrorel_Intercept_IP WHERE CLASS_A_1", "T_obrorel_certify_Country_IP WHERE CLASS_A_1",
+			"T_obrorel_permit_IP WHERE Permit_IP = '9' AND 900000" };
 
 		private static object PlainValue(SqlDbType type, int nUnique)
 		{

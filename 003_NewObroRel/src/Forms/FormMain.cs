@@ -281,6 +281,7 @@ namespace NewObroRel.Forms
 
 		private void buttonXPCrm_Click(object sender, System.EventArgs e)
 		{
+			ShowTool(FormCrm.INSTANCE);
 		}
 
 		private void buttonXPPatch_Click(object sender, System.EventArgs e)

@@ -1,0 +1,168 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using NewObroRel.Forms;
+using NewObroRel.UserControls;
+using Xunit;
+
+namespace NewObroRel.Tests
+{
+	public class CrmTests
+	{
+		private static UserControlUserFind Find(FormCrm formCrm, string strUser, bool bByNickname)
+		{
+			UserControlUserFind userFind = Ui.Get<UserControlUserFind>(formCrm, "userControlUserFind1");
+			Ui.Get<RadioButton>(userFind, bByNickname ? "radioButtonNickname" : "radioButtonUserID").Checked = true;
+			Ui.SetText(userFind, "textBoxFind", strUser);
+			Ui.Click(userFind, "buttonXPFind");
+			return userFind;
+		}
+
+		private static void Menu(FormCrm formCrm, string strMenu)
+		{
+			TreeView treeView = Ui.Get<TreeView>(Ui.Get<UserControlUserFind>(formCrm, "userControlUserFind1"), "treeViewMenu");
+			treeView.SelectedNode = treeView.Nodes[0].Nodes.Cast<TreeNode>().First(node => node.Text == strMenu);
+		}
+
+		private static string[] Column(ListView listView, int nColumn)
+		{
+			return listView.Items.Cast<ListViewItem>().Select(item => item.SubItems[nColumn].Text).ToArray();
+		}
+
+		private static FormCrm Open()
+		{
+			GameDb.Use();
+			FormCrm formCrm = new FormCrm();
+			formCrm.Show();
+			return formCrm;
+		}
+
+		[Fact]
+		public void FindsAPlayerByUserIdAndByNickname()
+		{
+			using (MessageBoxes messageBoxes = new MessageBoxes())
+			using (FormCrm formCrm = Open())
+			{
+				Assert.Equal(1001, Find(formCrm, "player1", false).USERINDEXID);
+				UserControlGeneralInfo generalInfo = Ui.Get<UserControlGeneralInfo>(formCrm, "userControlGeneralInfo1");
+				Assert.True(generalInfo.Visible);
+				Assert.Equal("Drummer", Ui.Get<TextBox>(generalInfo, "textBoxNickname").Text);
+				Assert.Equal("MALE", Ui.Get<TextBox>(generalInfo, "textBoxSex").Text);
+
+				Assert.Equal(1002, Find(formCrm, "Pianist", true).USERINDEXID);
+				Assert.Equal("FEMALE", Ui.Get<TextBox>(generalInfo, "textBoxSex").Text);
+
+				Assert.Equal(0, Find(formCrm, "nobody", false).USERINDEXID);
+				Assert.Contains("Not Exists User", messageBoxes.Texts);
+				Assert.False(generalInfo.Visible);
+			}
+		}
+
+		[Fact]
+		public void GeneralInfoIsSavedAndReadBackAndANonNumberIsRefused()
+		{
+			using (MessageBoxes messageBoxes = new MessageBoxes())
+			using (FormCrm formCrm = Open())
+			{
+				Find(formCrm, "player3", false);
+				UserControlGeneralInfo generalInfo = Ui.Get<UserControlGeneralInfo>(formCrm, "userControlGeneralInfo1");
+				Ui.SetText(generalInfo, "textBoxGem", "many");
+				Ui.Click(generalInfo, "buttonXPSave");
+				Assert.Contains("Incorrect Number", messageBoxes.Texts);
+				Assert.Equal(0L, System.Convert.ToInt64(GameDb.Scalar("SELECT GEM FROM T_obrorel_charCash WHERE USER_INDEX_ID = 1003")));
+
+				Ui.SetText(generalInfo, "textBoxNickname", "Guitarist");
+				Ui.SetText(generalInfo, "textBoxGem", "77");
+				Ui.SetText(generalInfo, "textBoxWin", "9");
+				Ui.Get<CheckBox>(generalInfo, "checkBoxAdmin").Checked = false;
+				Ui.Click(generalInfo, "buttonXPSave");
+				Assert.Contains("Success Saving Information", messageBoxes.Texts);
+
+				Assert.Equal(1003, Find(formCrm, "Guitarist", true).USERINDEXID);
+				Assert.Equal("77", Ui.Get<TextBox>(generalInfo, "textBoxGem").Text);
+				Assert.Equal("9", Ui.Get<TextBox>(generalInfo, "textBoxWin").Text);
+				Assert.False(Ui.Get<CheckBox>(generalInfo, "checkBoxAdmin").Checked);
+			}
+		}
+
+		[Fact]
+		public void MusicIsAddedToAndRemovedFromThePlayer()
+		{
+			using (MessageBoxes messageBoxes = new MessageBoxes())
+			using (FormCrm formCrm = Open())
+			{
+				Find(formCrm, "player2", false);
+				Menu(formCrm, "Music");
+				UserControlUserMusic userMusic = Ui.Get<UserControlUserMusic>(formCrm, "userControlUserMusic1");
+				ListView listViewUser = Ui.Get<ListView>(userMusic, "listViewUserMusic");
+				ListView listViewAll = Ui.Get<ListView>(userMusic, "listViewAllMusic");
+				Assert.Equal(new[] { "103" }, Column(listViewUser, 0));
+				Assert.Equal(new[] { "101", "102", "103" }, Column(listViewAll, 0));
+
+				listViewAll.Items.Cast<ListViewItem>().First(item => item.Text == "101").Checked = true;
+				listViewAll.Items.Cast<ListViewItem>().First(item => item.Text == "103").Checked = true;
+				Ui.Click(userMusic, "buttonXPInsert");
+				Assert.Equal(new[] { "101", "103" }, Column(listViewUser, 0).OrderBy(s => s).ToArray());
+
+				listViewUser.Items.Cast<ListViewItem>().First(item => item.Text == "103").Checked = true;
+				Ui.Click(userMusic, "buttonXPRemove");
+				Assert.Equal(new[] { "101" }, Column(listViewUser, 0));
+				Assert.Equal(1L, System.Convert.ToInt64(GameDb.Scalar("SELECT COUNT(*) FROM T_obrorel_musiclist WHERE USER_INDEX_ID = 1002")));
+				Assert.Empty(messageBoxes.Texts);
+			}
+		}
+
+		[Fact]
+		public void EquipAndBagAreSavedAndReadBack()
+		{
+			using (MessageBoxes messageBoxes = new MessageBoxes())
+			using (FormCrm formCrm = Open())
+			{
+				Find(formCrm, "player2", false);
+				Menu(formCrm, "Item");
+				UserControlUserItem userItem = Ui.Get<UserControlUserItem>(formCrm, "userControlUserItem1");
+				Assert.Equal("3. Long Hair", Ui.Get<ComboBox>(userItem, "comboBoxHair").Text);
+				Assert.Equal(new[] { "1" }, Column(Ui.Get<ListView>(userItem, "listViewBagList"), 0));
+				Assert.Contains("Rock Set", Column(Ui.Get<ListView>(userItem, "listViewSetItemTitle"), 1));
+				Assert.Contains("Silver Ring", Column(Ui.Get<ListView>(userItem, "listViewRings"), 1));
+
+				ComboBox comboBoxJacket = Ui.Get<ComboBox>(userItem, "comboBoxJacket");
+				typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(comboBoxJacket, new object[] { EventArgs.Empty });
+				comboBoxJacket.SelectedItem = "5. Black Jacket";
+				Ui.Click(userItem, "buttonXPItemConfirm");
+				ListView listViewItems = Ui.Get<ListView>(userItem, "listViewItemList");
+				listViewItems.Items.Cast<ListViewItem>().First(item => item.Text == "4").Checked = true;
+				Ui.Click(userItem, "buttonXPInsertBag");
+				Ui.Click(userItem, "buttonXPBagConfirm");
+				Assert.Equal(2, messageBoxes.Texts.Count(s => s == "Success Saving Information"));
+
+				Find(formCrm, "player2", false);
+				Menu(formCrm, "General");
+				Menu(formCrm, "Item");
+				Assert.Equal("5. Black Jacket", Ui.Get<ComboBox>(userItem, "comboBoxJacket").Text);
+				Assert.Equal(new[] { "1", "4" }, Column(Ui.Get<ListView>(userItem, "listViewBagList"), 0));
+				Assert.Equal(4L, System.Convert.ToInt64(GameDb.Scalar("SELECT BAG2 FROM T_obrorel_item WHERE USER_INDEX_ID = 1002")));
+			}
+		}
+
+		[Fact]
+		public void MessagesAndGiftsOfThePlayerAreListed()
+		{
+			using (MessageBoxes messageBoxes = new MessageBoxes())
+			using (FormCrm formCrm = Open())
+			{
+				Find(formCrm, "player1", false);
+				Menu(formCrm, "Message");
+				UserControlUserMessage userMessage = Ui.Get<UserControlUserMessage>(formCrm, "userControlUserMessage1");
+				Assert.Equal(new[] { "player2" }, Column(Ui.Get<ListView>(userMessage, "listViewSendMessage"), 0));
+				Assert.Equal(new[] { "Re: Hello" }, Column(Ui.Get<ListView>(userMessage, "listViewReceiveMessage"), 4));
+
+				Menu(formCrm, "Gift");
+				UserControl_UserGift userGift = Ui.Get<UserControl_UserGift>(formCrm, "userControl_UserGift1");
+				Assert.Contains("5", Column(Ui.Get<ListView>(userGift, "listView_GiftItemDBList"), 0));
+				Assert.Empty(messageBoxes.Texts);
+			}
+		}
+	}
+}
