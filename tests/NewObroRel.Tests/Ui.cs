@@ -42,10 +42,12 @@ namespace NewObroRel.Tests
 		}
 	}
 
-	/// <summary> Closes every MessageBox the program shows while it is alive, keeping their texts </summary>
+	/// <summary> Closes every MessageBox the program shows while it is alive, keeping their texts;
+	/// answers an open-file dialog with OpenFileName </summary>
 	public sealed class MessageBoxes : IDisposable
 	{
 		public readonly List<string> Texts = new List<string>();
+		public string OpenFileName;
 		private readonly Timer timer = new Timer();
 
 		public MessageBoxes()
@@ -59,10 +61,28 @@ namespace NewObroRel.Tests
 		{
 			foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
 			{
-				if (form.GetType().FullName != "System.Windows.Forms.MessageBox+MessageBoxForm")
-					continue;
-				Texts.Add(Ui.Get<string>(form, "msgbox_text"));
-				form.Close();
+				if (form.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
+				{
+					Texts.Add(Ui.Get<string>(form, "msgbox_text"));
+					form.Close();
+				}
+				else if (form.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm" && OpenFileName != null)
+				{
+					List<Control> controls = AllControls(form).ToList();
+					controls.Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => c.Location.Y).First().Text = OpenFileName;
+					OpenFileName = null;
+					((Button)controls.First(c => c is Button && c.Text == "Open")).PerformClick();
+				}
+			}
+		}
+
+		private static IEnumerable<Control> AllControls(Control parent)
+		{
+			foreach (Control control in parent.Controls)
+			{
+				yield return control;
+				foreach (Control child in AllControls(control))
+					yield return child;
 			}
 		}
 

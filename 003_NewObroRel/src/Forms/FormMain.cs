@@ -286,6 +286,7 @@ namespace NewObroRel.Forms
 
 		private void buttonXPPatch_Click(object sender, System.EventArgs e)
 		{
+			ShowTool(FormPatch.INSTANCE);
 		}
 
 		private void buttonXPDBManager_Click(object sender, System.EventArgs e)

@@ -112,6 +112,7 @@ namespace NewObroRel.Forms
             this.Controls.Add(this.userControl_MenuPatch1);
             this.Name = "FormPatch";
             this.Text = "FormPatch";
+            this.Load += new System.EventHandler(this.FormPatch_Load);
             this.ResumeLayout(false);
 
         }
