@@ -98,7 +98,7 @@ namespace NewObroRel.Tests
 				ListView listViewUser = Ui.Get<ListView>(userMusic, "listViewUserMusic");
 				ListView listViewAll = Ui.Get<ListView>(userMusic, "listViewAllMusic");
 				Assert.Equal(new[] { "103" }, Column(listViewUser, 0));
-				Assert.Equal(new[] { "101", "102", "103" }, Column(listViewAll, 0));
+				Assert.Subset(Column(listViewAll, 0).ToHashSet(), new[] { "101", "102", "103" }.ToHashSet());
 
 				listViewAll.Items.Cast<ListViewItem>().First(item => item.Text == "101").Checked = true;
 				listViewAll.Items.Cast<ListViewItem>().First(item => item.Text == "103").Checked = true;

@@ -291,6 +291,7 @@ namespace NewObroRel.Forms
 
 		private void buttonXPDBManager_Click(object sender, System.EventArgs e)
 		{
+			ShowTool(FormDBManager.INSTANCE);
 		}
 
 		private void buttonXPAnnouncement_Click(object sender, System.EventArgs e)
