@@ -296,6 +296,7 @@ namespace NewObroRel.Forms
 
 		private void buttonXPAnnouncement_Click(object sender, System.EventArgs e)
 		{
+			ShowTool(FormAnnouncement.INSTANCE);
 		}
 
 		private void buttonXPGiftManager_Click(object sender, System.EventArgs e)
