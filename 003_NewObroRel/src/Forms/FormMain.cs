@@ -301,6 +301,7 @@ namespace NewObroRel.Forms
 
 		private void buttonXPGiftManager_Click(object sender, System.EventArgs e)
 		{
+			ShowTool(FormGiftManager.INSTANCE);
 		}
 
 		private void buttonXPAdministrator_Click(object sender, System.EventArgs e)
@@ -310,6 +311,7 @@ namespace NewObroRel.Forms
 
 		private void buttonXPIPManager_Click(object sender, System.EventArgs e)
 		{
+			ShowTool(FormIPManager.INSTANCE);
 		}
 		#endregion
 	}
