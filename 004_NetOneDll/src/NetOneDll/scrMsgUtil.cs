@@ -63,7 +63,7 @@ namespace scr_Net_Lib.scrMsgUtil
             {
                 char[] mData = new char[dataSize - DATAHEADER];
 
-                Buffer.BlockCopy(data, DATAHEADER, mData, 0, dataSize - DATAHEADER);
+                Array.Copy(data, DATAHEADER, mData, 0, dataSize - DATAHEADER);
                 return mData;
             }
 
