@@ -114,7 +114,7 @@ namespace NewObroRel.Tests
 		}
 
 		[Fact]
-		public void EquipAndBagAreSavedAndReadBack()
+		public void SetItemsAndRingsAreShownAndEquipBagAndRingAreSaved()
 		{
 			using (MessageBoxes messageBoxes = new MessageBoxes())
 			using (FormCrm formCrm = Open())
@@ -124,8 +124,17 @@ namespace NewObroRel.Tests
 				UserControlUserItem userItem = Ui.Get<UserControlUserItem>(formCrm, "userControlUserItem1");
 				Assert.Equal("3. Long Hair", Ui.Get<ComboBox>(userItem, "comboBoxHair").Text);
 				Assert.Equal(new[] { "1" }, Column(Ui.Get<ListView>(userItem, "listViewBagList"), 0));
-				Assert.Contains("Rock Set", Column(Ui.Get<ListView>(userItem, "listViewSetItemTitle"), 1));
-				Assert.Contains("Silver Ring", Column(Ui.Get<ListView>(userItem, "listViewRings"), 1));
+				Ui.Get<Crownwood.Magic.Controls.TabControl>(userItem, "tabControlItems").SelectedIndex = 1;
+				ListView listViewSetItems = Ui.Get<ListView>(userItem, "listViewSetItemTitle");
+				listViewSetItems.Items.Cast<ListViewItem>().First(item => item.SubItems[1].Text == "Rock Set").Selected = true;
+				Assert.Equal(new[] { "Red Guitar", "Black Jacket" }, Column(Ui.Get<ListView>(userItem, "listViewSetItemDesc"), 1));
+
+				long nRingUses = Convert.ToInt64(GameDb.Scalar("SELECT ITEM_USE_COUNT FROM T_obrorel_item_data_attribute WHERE ITEM_INDEX_ID = 4"));
+				Ui.Get<Crownwood.Magic.Controls.TabControl>(userItem, "tabControlItems").SelectedIndex = 2;
+				Ui.Get<ListView>(userItem, "listViewRings").Items[0].Selected = true;
+				Ui.Click(userItem, "buttonXPInsertRing");
+				Assert.Equal("Attribute Item : Silver Ring Data Insert Success!!", messageBoxes.Texts.Last());
+				Assert.Equal(nRingUses + 1, Convert.ToInt64(GameDb.Scalar("SELECT ITEM_USE_COUNT FROM T_obrorel_item_data_attribute WHERE ITEM_INDEX_ID = 4")));
 
 				ComboBox comboBoxJacket = Ui.Get<ComboBox>(userItem, "comboBoxJacket");
 				typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(comboBoxJacket, new object[] { EventArgs.Empty });
