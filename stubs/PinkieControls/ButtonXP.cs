@@ -15,11 +15,6 @@ namespace PinkieControls
 		private ToolTip toolTipHint = new ToolTip();
 		private string strHint = "";
 
-		public ButtonXP()
-		{
-			FlatStyle = FlatStyle.Standard;
-		}
-
 		public Schemes Scheme
 		{
 			get { return scheme; }

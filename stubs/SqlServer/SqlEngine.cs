@@ -42,12 +42,7 @@ namespace SqlServerStandIn
 				string strCode = Regex.Replace(strBatch, @"--[^\n]*", "");
 				if (strCode.Trim() == "")
 					continue;
-				if (Regex.IsMatch(strCode, @"^\s*CREATE\s+PROC(EDURE)?\s", IC))
-				{
-					Execute(strCode, null);
-					continue;
-				}
-				if (!bRun)
+				if (!bRun && !Regex.IsMatch(strCode, @"^\s*CREATE\s+PROC(EDURE)?\s", IC))
 					continue;
 				foreach (StatementResult result in Execute(strCode, null))
 				{

@@ -187,7 +187,6 @@ namespace SqlServerStandIn
 			string strProc = nNameLength == 0xFFFF ? (reader.ReadUInt16() == 10 ? "sp_executesql" : "?")
 				: Encoding.Unicode.GetString(reader.ReadBytes(nNameLength * 2));
 			reader.ReadUInt16();	// option flags
-			List<string> names = new List<string>();
 			Dictionary<string, object> parameters = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 			List<object> values = new List<object>();
 			while (reader.BaseStream.Position < reader.BaseStream.Length)
@@ -195,7 +194,6 @@ namespace SqlServerStandIn
 				string strName = Encoding.Unicode.GetString(reader.ReadBytes(reader.ReadByte() * 2));
 				reader.ReadByte();	// status flags
 				object value = TdsValue.Read(reader);
-				names.Add(strName);
 				values.Add(value);
 				if (strName != "")
 					parameters[strName] = value;

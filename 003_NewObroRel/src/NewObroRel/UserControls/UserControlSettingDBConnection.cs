@@ -186,6 +186,11 @@ namespace NewObroRel.UserControls
 		{
 			ArrayList arList = new ArrayList();
 			if(ReadDBConnectionFile(ref arList) == false) return;
+			SetDBConnection(arList);
+		}
+
+		private static void SetDBConnection(ArrayList arList)
+		{
 			ComponentDataBaseConnection.strDBIP		= arList[0].ToString();
 			ComponentDataBaseConnection.strDBName	= arList[1].ToString();
 			ComponentDataBaseConnection.strUserID	= arList[2].ToString();
@@ -219,7 +224,7 @@ namespace NewObroRel.UserControls
 				MessageBox.Show(this, "Error Save Files", "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return;
 			}
-			LoadDBConnection();
+			SetDBConnection(arList);
 			ComponentDataBaseConnection.INSTANCE.InitConnectionString();
 
 			if(ComponentDataBaseConnection.INSTANCE.CanConnect())
