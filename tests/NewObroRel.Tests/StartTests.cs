@@ -117,6 +117,14 @@ namespace NewObroRel.Tests
 				Assert.Equal("operator1", listView.Items[0].SubItems[0].Text);
 				Assert.Equal("2. CRM Tool", listView.Items[0].SubItems[1].Text);
 				FormRegister.INSTANCE.Close();
+
+				GameDb.Use();
+				using (FormMain formMain = new FormMain())
+				{
+					formMain.Show();
+					LogIn(formMain, "operator1", "secret");
+					Assert.Equal(new[] { "buttonXPCrm" }, EnabledTools(formMain));
+				}
 			}
 		}
 	}

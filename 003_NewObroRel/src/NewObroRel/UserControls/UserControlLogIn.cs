@@ -133,6 +133,8 @@ namespace NewObroRel.UserControls
 			ComponentDataBaseConnection.INSTANCE.DisConnect();
 
 			if(nAdminLevel == ClassConstData.AUTHRESULTNOTEXISTS)
+				nAdminLevel = RegisteredUserLevel(textBoxUserID.Text, textBoxPassword.Text);
+			if(nAdminLevel == ClassConstData.AUTHRESULTNOTEXISTS)
 			{
 				MessageBox.Show(this, "Incorrect User ID or Password", "LogIn", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return;
@@ -140,6 +142,28 @@ namespace NewObroRel.UserControls
 			OnLogInSuccess(nAdminLevel, null);
 			if(ParentForm != null)
 				ParentForm.Close();
+		}
+
+		/// <summary>
+		/// Register 에서 등록한 사용자 (userInformation.dat : 0 줄은 사용자 수, ID\Password\Authority)
+		/// </summary>
+		private static int RegisteredUserLevel(string strUserID, string strPassword)
+		{
+			System.Collections.ArrayList arUser = new System.Collections.ArrayList();
+			if(ClassLibraryRENREVEL.Utility.ClassConfigData.INSTANCE.fileDecryptionToData(ClassConstData.LOGINUSERFILENAME, ref arUser) == false)
+				return ClassConstData.AUTHRESULTNOTEXISTS;
+			for(int i=1;i<arUser.Count;i++)
+			{
+				string[] stSep = arUser[i].ToString().Split('\\');
+				if(!stSep[0].Equals(strUserID) || !stSep[1].Equals(strPassword)) continue;
+				switch(stSep[2])
+				{
+					case "1. All Auth.":			return ClassConstData.AUTHTYPEALL;
+					case "2. CRM Tool":				return ClassConstData.AUTHTYPECRM;
+					case "3. Announcement Tool":	return ClassConstData.AUTHTYPEANN;
+				}
+			}
+			return ClassConstData.AUTHRESULTNOTEXISTS;
 		}
 	}
 }
