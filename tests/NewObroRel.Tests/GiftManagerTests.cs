@@ -65,8 +65,11 @@ namespace NewObroRel.Tests
 			{
 				UserControl giftManager = Ui.Get<UserControl>(formGiftManager, "userControl_GiftManager1");
 				Ui.Get<RadioButton>(giftManager, "radioButton_UserID").Checked = true;
-				messageBoxes.OpenFileName = strExcel;
-				Ui.Click(giftManager, "buttonXP_Load");
+				foreach (int nLoad in new[] { 1, 2 })
+				{
+					messageBoxes.OpenFileName = strExcel;
+					Ui.Click(giftManager, "buttonXP_Load");
+				}
 				ListView listViewUsers = Ui.Get<ListView>(giftManager, "listView_GiftUserList");
 				Assert.Equal(new[] { "1001", "1002", "1003" }, listViewUsers.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text).ToArray());
 

@@ -183,6 +183,7 @@ namespace NewObroRel.UserControls
 			{
 				nUserIndexID = nFindIndexID;
 				OnUserFindSuccess(nUserIndexID, null);
+				OnCloseToTopNode();
 			}
 			else
 			{

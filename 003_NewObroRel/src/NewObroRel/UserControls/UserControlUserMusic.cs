@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using NewObroRel.Components;
 
@@ -280,9 +279,12 @@ namespace NewObroRel.UserControls
 			ArrayList arMusicID = new ArrayList();
 			foreach(ListViewItem item in listView.CheckedItems)
 			{
-				if(bSkipUserMusic && listViewUserMusic.Items.Cast<ListViewItem>().Any(userItem => userItem.Text == item.Text))
-					continue;
-				arMusicID.Add(Convert.ToInt32(item.Text));
+				bool bUserMusic = false;
+				if(bSkipUserMusic)
+					foreach(ListViewItem userItem in listViewUserMusic.Items)
+						if(userItem.Text == item.Text) bUserMusic = true;
+				if(!bUserMusic)
+					arMusicID.Add(Convert.ToInt32(item.Text));
 			}
 			return arMusicID;
 		}

@@ -596,6 +596,7 @@ namespace NewObroRel.UserControls
 				file =  open.FileName;
 				OleDbDataReader Reader = null;		
 				listView_GiftUserList.Items.Clear();
+				arUserList.Clear();
 
 				OleDbCommand excelCommand;				 
 				string strConnection;		
