@@ -25,24 +25,11 @@ namespace NewObroRel.Tests
 			treeView.SelectedNode = treeView.Nodes[0].Nodes.Cast<TreeNode>().First(node => node.Text == strMenu);
 		}
 
-		private static string[] Column(ListView listView, int nColumn)
-		{
-			return listView.Items.Cast<ListViewItem>().Select(item => item.SubItems[nColumn].Text).ToArray();
-		}
-
-		private static FormCrm Open()
-		{
-			GameDb.Use();
-			FormCrm formCrm = new FormCrm();
-			formCrm.Show();
-			return formCrm;
-		}
-
 		[Fact]
 		public void FindsAPlayerByUserIdAndByNickname()
 		{
 			using (MessageBoxes messageBoxes = new MessageBoxes())
-			using (FormCrm formCrm = Open())
+			using (FormCrm formCrm = Ui.Open<FormCrm>())
 			{
 				Assert.Equal(1001, Find(formCrm, "player1", false).USERINDEXID);
 				UserControlGeneralInfo generalInfo = Ui.Get<UserControlGeneralInfo>(formCrm, "userControlGeneralInfo1");
@@ -63,7 +50,7 @@ namespace NewObroRel.Tests
 		public void GeneralInfoIsSavedAndReadBackAndANonNumberIsRefused()
 		{
 			using (MessageBoxes messageBoxes = new MessageBoxes())
-			using (FormCrm formCrm = Open())
+			using (FormCrm formCrm = Ui.Open<FormCrm>())
 			{
 				Find(formCrm, "player3", false);
 				UserControlGeneralInfo generalInfo = Ui.Get<UserControlGeneralInfo>(formCrm, "userControlGeneralInfo1");
@@ -90,24 +77,24 @@ namespace NewObroRel.Tests
 		public void MusicIsAddedToAndRemovedFromThePlayer()
 		{
 			using (MessageBoxes messageBoxes = new MessageBoxes())
-			using (FormCrm formCrm = Open())
+			using (FormCrm formCrm = Ui.Open<FormCrm>())
 			{
 				Find(formCrm, "player2", false);
 				Menu(formCrm, "Music");
 				UserControlUserMusic userMusic = Ui.Get<UserControlUserMusic>(formCrm, "userControlUserMusic1");
 				ListView listViewUser = Ui.Get<ListView>(userMusic, "listViewUserMusic");
 				ListView listViewAll = Ui.Get<ListView>(userMusic, "listViewAllMusic");
-				Assert.Equal(new[] { "103" }, Column(listViewUser, 0));
-				Assert.Subset(Column(listViewAll, 0).ToHashSet(), new[] { "101", "102", "103" }.ToHashSet());
+				Assert.Equal(new[] { "103" }, Ui.Column(listViewUser, 0));
+				Assert.Subset(Ui.Column(listViewAll, 0).ToHashSet(), new[] { "101", "102", "103" }.ToHashSet());
 
 				listViewAll.Items.Cast<ListViewItem>().First(item => item.Text == "101").Checked = true;
 				listViewAll.Items.Cast<ListViewItem>().First(item => item.Text == "103").Checked = true;
 				Ui.Click(userMusic, "buttonXPInsert");
-				Assert.Equal(new[] { "101", "103" }, Column(listViewUser, 0).OrderBy(s => s).ToArray());
+				Assert.Equal(new[] { "101", "103" }, Ui.Column(listViewUser, 0).OrderBy(s => s).ToArray());
 
 				listViewUser.Items.Cast<ListViewItem>().First(item => item.Text == "103").Checked = true;
 				Ui.Click(userMusic, "buttonXPRemove");
-				Assert.Equal(new[] { "101" }, Column(listViewUser, 0));
+				Assert.Equal(new[] { "101" }, Ui.Column(listViewUser, 0));
 				Assert.Equal(1L, System.Convert.ToInt64(GameDb.Scalar("SELECT COUNT(*) FROM T_obrorel_musiclist WHERE USER_INDEX_ID = 1002")));
 				Assert.Empty(messageBoxes.Texts);
 			}
@@ -117,17 +104,17 @@ namespace NewObroRel.Tests
 		public void SetItemsAndRingsAreShownAndEquipBagAndRingAreSaved()
 		{
 			using (MessageBoxes messageBoxes = new MessageBoxes())
-			using (FormCrm formCrm = Open())
+			using (FormCrm formCrm = Ui.Open<FormCrm>())
 			{
 				Find(formCrm, "player2", false);
 				Menu(formCrm, "Item");
 				UserControlUserItem userItem = Ui.Get<UserControlUserItem>(formCrm, "userControlUserItem1");
 				Assert.Equal("3. Long Hair", Ui.Get<ComboBox>(userItem, "comboBoxHair").Text);
-				Assert.Equal(new[] { "1" }, Column(Ui.Get<ListView>(userItem, "listViewBagList"), 0));
+				Assert.Equal(new[] { "1" }, Ui.Column(Ui.Get<ListView>(userItem, "listViewBagList"), 0));
 				Ui.Get<Crownwood.Magic.Controls.TabControl>(userItem, "tabControlItems").SelectedIndex = 1;
 				ListView listViewSetItems = Ui.Get<ListView>(userItem, "listViewSetItemTitle");
 				listViewSetItems.Items.Cast<ListViewItem>().First(item => item.SubItems[1].Text == "Rock Set").Selected = true;
-				Assert.Equal(new[] { "Red Guitar", "Black Jacket" }, Column(Ui.Get<ListView>(userItem, "listViewSetItemDesc"), 1));
+				Assert.Equal(new[] { "Red Guitar", "Black Jacket" }, Ui.Column(Ui.Get<ListView>(userItem, "listViewSetItemDesc"), 1));
 
 				long nRingUses = Convert.ToInt64(GameDb.Scalar("SELECT ITEM_USE_COUNT FROM T_obrorel_item_data_attribute WHERE ITEM_INDEX_ID = 4"));
 				Ui.Get<Crownwood.Magic.Controls.TabControl>(userItem, "tabControlItems").SelectedIndex = 2;
@@ -150,7 +137,7 @@ namespace NewObroRel.Tests
 				Menu(formCrm, "General");
 				Menu(formCrm, "Item");
 				Assert.Equal("5. Black Jacket", Ui.Get<ComboBox>(userItem, "comboBoxJacket").Text);
-				Assert.Equal(new[] { "1", "4" }, Column(Ui.Get<ListView>(userItem, "listViewBagList"), 0));
+				Assert.Equal(new[] { "1", "4" }, Ui.Column(Ui.Get<ListView>(userItem, "listViewBagList"), 0));
 				Assert.Equal(4L, System.Convert.ToInt64(GameDb.Scalar("SELECT BAG2 FROM T_obrorel_item WHERE USER_INDEX_ID = 1002")));
 			}
 		}
@@ -159,17 +146,17 @@ namespace NewObroRel.Tests
 		public void MessagesAndGiftsOfThePlayerAreListed()
 		{
 			using (MessageBoxes messageBoxes = new MessageBoxes())
-			using (FormCrm formCrm = Open())
+			using (FormCrm formCrm = Ui.Open<FormCrm>())
 			{
 				Find(formCrm, "player1", false);
 				Menu(formCrm, "Message");
 				UserControlUserMessage userMessage = Ui.Get<UserControlUserMessage>(formCrm, "userControlUserMessage1");
-				Assert.Equal(new[] { "player2" }, Column(Ui.Get<ListView>(userMessage, "listViewSendMessage"), 0));
-				Assert.Equal(new[] { "Re: Hello" }, Column(Ui.Get<ListView>(userMessage, "listViewReceiveMessage"), 4));
+				Assert.Equal(new[] { "player2" }, Ui.Column(Ui.Get<ListView>(userMessage, "listViewSendMessage"), 0));
+				Assert.Equal(new[] { "Re: Hello" }, Ui.Column(Ui.Get<ListView>(userMessage, "listViewReceiveMessage"), 4));
 
 				Menu(formCrm, "Gift");
 				UserControl_UserGift userGift = Ui.Get<UserControl_UserGift>(formCrm, "userControl_UserGift1");
-				Assert.Contains("5", Column(Ui.Get<ListView>(userGift, "listView_GiftItemDBList"), 0));
+				Assert.Contains("5", Ui.Column(Ui.Get<ListView>(userGift, "listView_GiftItemDBList"), 0));
 				Assert.Empty(messageBoxes.Texts);
 			}
 		}

@@ -21,14 +21,6 @@ namespace NewObroRel.Tests
 			return Convert.ToInt64(GameDb.Scalar("SELECT COUNT(*) FROM tempdb.dbo.TEMP_T_obrorel_login"));
 		}
 
-		private static FormDBManager Open()
-		{
-			GameDb.Use();
-			FormDBManager formDBManager = new FormDBManager();
-			formDBManager.Show();
-			return formDBManager;
-		}
-
 		[Fact]
 		public void LogInsAreDeletedByUserByGatewayAndAll()
 		{
@@ -36,7 +28,7 @@ namespace NewObroRel.Tests
 			AddLogIn("dbmother1", "127.0.0.8", 16001);
 			AddLogIn("dbmother2", "127.0.0.8", 16001);
 			using (MessageBoxes messageBoxes = new MessageBoxes())
-			using (FormDBManager formDBManager = Open())
+			using (FormDBManager formDBManager = Ui.Open<FormDBManager>())
 			{
 				UserControlDeleteLogIn deleteLogIn = Ui.Get<UserControlDeleteLogIn>(formDBManager, "userControlDeleteLogIn1");
 				Ui.SetText(deleteLogIn, "textBoxUserLogIn", "dbmuser");
@@ -61,7 +53,7 @@ namespace NewObroRel.Tests
 		public void UserCountTabListsTheDailyCounts()
 		{
 			using (MessageBoxes messageBoxes = new MessageBoxes())
-			using (FormDBManager formDBManager = Open())
+			using (FormDBManager formDBManager = Ui.Open<FormDBManager>())
 			{
 				Ui.Get<Crownwood.Magic.Controls.TabControl>(formDBManager, "tabControlDBManager").SelectedIndex = 2;
 				UserControlUserCountAll userCount = Ui.Get<UserControlUserCountAll>(formDBManager, "userControlUserCountAll1");
@@ -75,21 +67,13 @@ namespace NewObroRel.Tests
 
 	public class AdministratorTests
 	{
-		private static Form_Administrator Open()
-		{
-			GameDb.Use();
-			Form_Administrator formAdministrator = new Form_Administrator();
-			formAdministrator.Show();
-			return formAdministrator;
-		}
-
 		[Fact]
 		public void VersionsAreSteppedSavedAndReadBack()
 		{
 			GameDb.Execute("UPDATE T_obrorel_version SET VER_GAME = '1.20', VER_PATCH = '3.05', VER_LAUNCH = '1.00', VER_MUSIC = '2.10'");
 			using (MessageBoxes messageBoxes = new MessageBoxes())
 			{
-				using (Form_Administrator formAdministrator = Open())
+				using (Form_Administrator formAdministrator = Ui.Open<Form_Administrator>())
 				{
 					Control administrator = Ui.Get<Control>(formAdministrator, "userControl_Administrator1");
 					Assert.Equal("1.20", Ui.Get<TextBox>(administrator, "textBox_GameVersion").Text);
@@ -98,7 +82,7 @@ namespace NewObroRel.Tests
 					Ui.Click(administrator, "buttonXP_VersionConfirm");
 					Assert.Equal(new[] { "Version Edit Success !" }, messageBoxes.Texts);
 				}
-				using (Form_Administrator formAdministrator = Open())
+				using (Form_Administrator formAdministrator = Ui.Open<Form_Administrator>())
 				{
 					Control administrator = Ui.Get<Control>(formAdministrator, "userControl_Administrator1");
 					Assert.Equal("1.21", Ui.Get<TextBox>(administrator, "textBox_GameVersion").Text);
@@ -113,7 +97,7 @@ namespace NewObroRel.Tests
 		{
 			GameDb.Execute("INSERT INTO tempdb.dbo.TEMP_T_obrorel_login (USER_INDEX_ID, USER_ID, GATEWAY_ADDR, GATEWAY_PORT) VALUES (1, 'admuser', '127.0.0.1', 15010)");
 			using (MessageBoxes messageBoxes = new MessageBoxes())
-			using (Form_Administrator formAdministrator = Open())
+			using (Form_Administrator formAdministrator = Ui.Open<Form_Administrator>())
 			{
 				Control administrator = Ui.Get<Control>(formAdministrator, "userControl_Administrator1");
 				Assert.Equal(GameDb.Scalar("SELECT COUNT(*) FROM T_obrorel_charinfo").ToString(), Ui.Get<TextBox>(administrator, "textBox_UserCountSum").Text);

@@ -16,22 +16,14 @@ namespace NewObroRel.Tests
 		public const string Password = "obrorel-test";
 
 		/// <summary> Points the program's data component at the stand-in, as the start does with dbConnection.dat </summary>
-		public static ComponentDataBaseConnection Use(string strPassword = Password)
+		public static void Use()
 		{
 			ComponentDataBaseConnection.strDBIP = Server;
 			ComponentDataBaseConnection.strDBName = Database;
 			ComponentDataBaseConnection.strUserID = User;
-			ComponentDataBaseConnection.strUserPwd = strPassword;
+			ComponentDataBaseConnection.strUserPwd = Password;
 			ComponentDataBaseConnection.INSTANCE.DisConnect();
 			ComponentDataBaseConnection.INSTANCE.InitConnectionString();
-			return ComponentDataBaseConnection.INSTANCE;
-		}
-
-		public static ComponentDataBaseConnection Connect()
-		{
-			ComponentDataBaseConnection db = Use();
-			Assert.True(db.Connect());
-			return db;
 		}
 
 		public static object Scalar(string strSql)

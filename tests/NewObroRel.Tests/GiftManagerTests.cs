@@ -21,19 +21,11 @@ namespace NewObroRel.Tests
 			listView.Items.Cast<ListViewItem>().First(item => item.Text == strID).Selected = true;
 		}
 
-		private static FormGiftManager Open()
-		{
-			GameDb.Use();
-			FormGiftManager formGiftManager = new FormGiftManager();
-			formGiftManager.Show();
-			return formGiftManager;
-		}
-
 		[Fact]
 		public void TypedIndexIdsGetTheChosenItemAndNothingIsGivenWithoutOne()
 		{
 			using (MessageBoxes messageBoxes = new MessageBoxes())
-			using (FormGiftManager formGiftManager = Open())
+			using (FormGiftManager formGiftManager = Ui.Open<FormGiftManager>())
 			{
 				UserControl giftManager = Ui.Get<UserControl>(formGiftManager, "userControl_GiftManager1");
 				Ui.Get<RadioButton>(giftManager, "radioButton_Direct").Checked = true;
@@ -61,7 +53,7 @@ namespace NewObroRel.Tests
 		{
 			string strExcel = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../data/gift_users.xls"));
 			using (MessageBoxes messageBoxes = new MessageBoxes())
-			using (FormGiftManager formGiftManager = Open())
+			using (FormGiftManager formGiftManager = Ui.Open<FormGiftManager>())
 			{
 				UserControl giftManager = Ui.Get<UserControl>(formGiftManager, "userControl_GiftManager1");
 				Ui.Get<RadioButton>(giftManager, "radioButton_UserID").Checked = true;

@@ -3,6 +3,7 @@ using System.Collections;
 using System.IO;
 using System.Text;
 using ClassLibraryPRILALIA.FileManager;
+using ClassLibraryRENREVEL.Utility;
 using scr_Net_Lib.scrMsgUtil;
 using Xunit;
 
@@ -29,6 +30,17 @@ namespace NewObroRel.Tests
 			Assert.True(ClassFileReadWrite.INSTANCE.fileRead("missing", ref arRead));
 			Assert.Empty(arRead);
 			Assert.True(File.Exists("missing.txt"));
+		}
+	}
+
+	public class ClassConfigDataTests
+	{
+		[Fact]
+		public void MissingFileAnswersFalse()
+		{
+			Ui.NewWorkingFolder();
+			ArrayList arRead = new ArrayList();
+			Assert.False(ClassConfigData.INSTANCE.fileDecryptionToData("missing.dat", ref arRead));
 		}
 	}
 

@@ -33,14 +33,6 @@ namespace NewObroRel.Tests
 			return table.Rows.Cast<DataRow>().SingleOrDefault(row => row["ID"].ToString() == strID);
 		}
 
-		private static FormPatch Open()
-		{
-			GameDb.Use();
-			FormPatch formPatch = new FormPatch();
-			formPatch.Show();
-			return formPatch;
-		}
-
 		[Fact]
 		public void ItemFileRowsGoIntoTheDatabaseOnce()
 		{
@@ -48,7 +40,7 @@ namespace NewObroRel.Tests
 			PatchFiles.WriteItems(strFile, HEADERITEM,
 				new PatchFiles.Item { ID = 601, Kind = 6, PackedValue = 2 << 7, Gem = 1, Won = 250, Name = "Patch Hat", Desc = "A hat" });
 			using (MessageBoxes messageBoxes = new MessageBoxes())
-			using (FormPatch formPatch = Open())
+			using (FormPatch formPatch = Ui.Open<FormPatch>())
 			{
 				UserControl patch = OpenPatch(formPatch, "Item Patch", "userControl_ItemPatch1");
 				OpenFile(messageBoxes, patch, "button_ItemFileOpen", strFile);
@@ -75,7 +67,7 @@ namespace NewObroRel.Tests
 			PatchFiles.WriteMusic(strFile, new[] { new PatchFiles.Music { ID = 701, Title = "Patch Song", Artist = "Band P", Bpm = 140 } },
 				new PatchFiles.Price { ID = 701, Cost = 300, Gem = 2 });
 			using (MessageBoxes messageBoxes = new MessageBoxes())
-			using (FormPatch formPatch = Open())
+			using (FormPatch formPatch = Ui.Open<FormPatch>())
 			{
 				UserControl patch = OpenPatch(formPatch, "Music Patch", "userControl_MusicPatch1");
 				OpenFile(messageBoxes, patch, "buttonXP_MusicFileOpen", strFile);
@@ -97,7 +89,7 @@ namespace NewObroRel.Tests
 			PatchFiles.WriteSetItems(strFile, header, new PatchFiles.SetItem { ID = 801, Planet = 0x83, Sex = 0x40, Discount = 15,
 				ItemIDs = new uint[] { 1, 5 }, DCPrices = new uint[] { 100, 200 }, Name = "Patch Set", Desc = "Two pieces" });
 			using (MessageBoxes messageBoxes = new MessageBoxes())
-			using (FormPatch formPatch = Open())
+			using (FormPatch formPatch = Ui.Open<FormPatch>())
 			{
 				UserControl patch = OpenPatch(formPatch, "SetItem Patch", "userControl_SetItemPatch1");
 				OpenFile(messageBoxes, patch, "buttonXP_SetItemFileOpen", strFile);

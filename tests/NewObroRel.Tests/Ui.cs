@@ -32,6 +32,20 @@ namespace NewObroRel.Tests
 			Get<Control>(owner, strField).Text = strText;
 		}
 
+		/// <summary> Opens a tool's form on the SQL Server stand-in, as FormMain does after log in </summary>
+		public static T Open<T>() where T : Form, new()
+		{
+			GameDb.Use();
+			T form = new T();
+			form.Show();
+			return form;
+		}
+
+		public static string[] Column(ListView listView, int nColumn)
+		{
+			return listView.Items.Cast<ListViewItem>().Select(item => item.SubItems[nColumn].Text).ToArray();
+		}
+
 		/// <summary> Runs in a fresh working folder (the program keeps its .dat files in the working folder) </summary>
 		public static string NewWorkingFolder()
 		{
