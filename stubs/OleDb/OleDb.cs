@@ -11,7 +11,7 @@ using ExcelDataReader;
 
 namespace System.Data.OleDb
 {
-	public class OleDbConnection : IDisposable
+	public class OleDbConnection
 	{
 		private string strDataSource;
 
@@ -37,10 +37,6 @@ namespace System.Data.OleDb
 		}
 
 		public void Close()
-		{
-		}
-
-		public void Dispose()
 		{
 		}
 	}

@@ -1,7 +1,7 @@
 // Stand-in for Microsoft SQL Server, which can't be had here: a small TDS server on 127.0.0.1 that Mono's
 // System.Data.SqlClient talks to, handing the SQL on to SQLite (Mono.Data.Sqlite). It speaks only what NewObroRel
 // sends: PRELOGIN without encryption, LOGIN7 (checks the user id and password it was started with), SQL batches,
-// RPC sp_executesql and RPC of a stored procedure by name. See TSql.cs for the T-SQL it rewrites for SQLite.
+// RPC sp_executesql and RPC of a stored procedure by name. See SqlEngine.cs for the T-SQL it rewrites for SQLite.
 //
 //   mono SqlServer.exe [--port 1433] [--db game.db] [--schema GameDatabase.sql] [--user sa] [--password pw]
 //                      [--load sample-data.sql]

@@ -10,7 +10,7 @@ using Mono.Data.Sqlite;
 
 namespace SqlServerStandIn
 {
-	public enum ColumnKind { Int, SmallInt, BigInt, Bit, Float, DateTime, NVarChar }
+	public enum ColumnKind { Int, SmallInt, BigInt, Float, DateTime, NVarChar }
 
 	public class StatementResult
 	{
@@ -147,12 +147,10 @@ namespace SqlServerStandIn
 			string strType = Regex.Replace(strDeclared ?? "", @"\(.*$", "").Trim().ToLowerInvariant();
 			switch (strType)
 			{
-				case "int": case "integer": case "tinyint": return ColumnKind.Int;
+				case "int": case "integer": return ColumnKind.Int;
 				case "smallint": return ColumnKind.SmallInt;
-				case "bigint": return ColumnKind.BigInt;
-				case "bit": return ColumnKind.Bit;
-				case "float": case "real": case "double": return ColumnKind.Float;
-				case "datetime": case "smalldatetime": case "date": return ColumnKind.DateTime;
+				case "float": return ColumnKind.Float;
+				case "datetime": return ColumnKind.DateTime;
 				case "": break;
 				default: return ColumnKind.NVarChar;
 			}

@@ -44,7 +44,6 @@ namespace SqlServerStandIn
 						case 0x10: if (!Login(payload)) return; break;
 						case 0x01: Batch(payload); break;
 						case 0x03: Rpc(payload); break;
-						case 0x06: SendTokens(Done(0xFD, 0x20, 0, 0)); break;
 						default: SendTokens(Done(0xFD, 0, 0, 0)); break;
 					}
 				}
@@ -253,7 +252,6 @@ namespace SqlServerStandIn
 					case ColumnKind.Int: writer.Write(new byte[] { 0x26, 4 }); break;
 					case ColumnKind.SmallInt: writer.Write(new byte[] { 0x26, 2 }); break;
 					case ColumnKind.BigInt: writer.Write(new byte[] { 0x26, 8 }); break;
-					case ColumnKind.Bit: writer.Write(new byte[] { 0x68, 1 }); break;
 					case ColumnKind.Float: writer.Write(new byte[] { 0x6D, 8 }); break;
 					case ColumnKind.DateTime: writer.Write(new byte[] { 0x6F, 8 }); break;
 					default: writer.Write((byte)0xE7); writer.Write((ushort)8000); writer.Write(COLLATION); break;
@@ -284,7 +282,6 @@ namespace SqlServerStandIn
 				case ColumnKind.Int: writer.Write((byte)4); writer.Write(Convert.ToInt32(value)); break;
 				case ColumnKind.SmallInt: writer.Write((byte)2); writer.Write(Convert.ToInt16(value)); break;
 				case ColumnKind.BigInt: writer.Write((byte)8); writer.Write(Convert.ToInt64(value)); break;
-				case ColumnKind.Bit: writer.Write((byte)1); writer.Write((byte)(Convert.ToBoolean(value) ? 1 : 0)); break;
 				case ColumnKind.Float: writer.Write((byte)8); writer.Write(Convert.ToDouble(value)); break;
 				case ColumnKind.DateTime:
 					DateTime date = Convert.ToDateTime(value);
