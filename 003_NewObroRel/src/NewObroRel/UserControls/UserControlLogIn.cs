@@ -8,7 +8,7 @@ using NewObroRel.ConstData;
 namespace NewObroRel.UserControls
 {
 	/// <summary>
-	/// 관리 툴 사용자 로그인 (T_obrorel_tool_admin)
+	/// 관리 툴 사용자 로그인 (T_obrorel_tool_admin, 없으면 Register 의 userInformation.dat)
 	/// </summary>
 	public class UserControlLogIn : System.Windows.Forms.UserControl
 	{
