@@ -42,6 +42,20 @@ namespace NewObroRel.Tests
 			ArrayList arRead = new ArrayList();
 			Assert.False(ClassConfigData.INSTANCE.fileDecryptionToData("missing.dat", ref arRead));
 		}
+
+		[Fact]
+		public void MoreThan255EntriesAndALongEntryAreReadBack()
+		{
+			Ui.NewWorkingFolder();
+			ArrayList arLines = new ArrayList();
+			for (int i = 0; i < 300; i++)
+				arLines.Add("user" + i + "\\pw\\2. CRM Tool");
+			arLines[1] = new string('x', 300);
+			Assert.True(ClassConfigData.INSTANCE.dataEncryptioinToFile("long.dat", ref arLines));
+			ArrayList arRead = new ArrayList();
+			Assert.True(ClassConfigData.INSTANCE.fileDecryptionToData("long.dat", ref arRead));
+			Assert.Equal(arLines, arRead);
+		}
 	}
 
 	public class NetOneDllTests

@@ -46,6 +46,25 @@ namespace ClassLibraryRENREVEL.Utility
             return AesEncryption.AesFunc.DeCrypted(byteData, Key, IV);
         }
 
+        //255 보다 작으면 1 byte, 아니면 255 뒤에 4 byte 로 기록
+        private void writeSize(FileStream fsFile, int nSize) {
+            if (nSize < byte.MaxValue) {
+                fsFile.WriteByte((byte)nSize);
+                return;
+            }
+            fsFile.WriteByte(byte.MaxValue);
+            fsFile.Write(BitConverter.GetBytes(nSize), 0, 4);
+        }
+
+        private int readSize(FileStream fs) {
+            int nSize = fs.ReadByte();
+            if (nSize != byte.MaxValue)
+                return nSize;
+            byte[] byteSize = new byte[4];
+            fs.Read(byteSize, 0, 4);
+            return BitConverter.ToInt32(byteSize, 0);
+        }
+
         public bool dataEncryptioinToFile(string strFileName, ref ArrayList arList) {
             FileStream fsFile = new FileStream(strFileName, FileMode.Create, FileAccess.Write);
             byte[] byteData;
@@ -53,10 +72,10 @@ namespace ClassLibraryRENREVEL.Utility
                 initKey();
                 fsFile.Write(Key, 0, N_KEY_SIZE);
                 fsFile.Write(IV, 0, N_IV_SIZE);
-                fsFile.WriteByte((byte)arList.Count);
+                writeSize(fsFile, arList.Count);
                 for (int i = 0; i < arList.Count; i++) {
                     byteData = stringEnc(arList[i].ToString());
-                    fsFile.WriteByte((byte)byteData.Length);
+                    writeSize(fsFile, byteData.Length);
                     fsFile.Write(byteData, 0, byteData.Length);
                 }
             }
@@ -83,10 +102,10 @@ namespace ClassLibraryRENREVEL.Utility
             try {
                 fs.Read(Key, 0, N_KEY_SIZE);
                 fs.Read(IV, 0, N_IV_SIZE);
-                iCnt = fs.ReadByte();
+                iCnt = readSize(fs);
 
                 for (int i = 0; i < iCnt; i++) {
-                    itmpCnt = fs.ReadByte();
+                    itmpCnt = readSize(fs);
                     byteData = new byte[itmpCnt];
                     fs.Read(byteData, 0, itmpCnt);
                     strData = stringDec(byteData);
