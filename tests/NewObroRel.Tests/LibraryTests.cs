@@ -75,7 +75,7 @@ namespace NewObroRel.Tests
 			char[] unpacked = scrMsgUtil.receiveMsgUnPack_obrorel(message, ref nSize, ref nID);
 			Assert.Equal(10, nSize);
 			Assert.Equal(11, nID);
-			Assert.Equal("hello\0", new string(unpacked));
+			Assert.Equal("hello", new string(unpacked));
 		}
 
 		[Fact]

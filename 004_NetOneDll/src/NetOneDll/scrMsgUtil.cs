@@ -61,9 +61,9 @@ namespace scr_Net_Lib.scrMsgUtil
                 return null;
             else
             {
-                char[] mData = new char[dataSize - DATAHEADER];
+                char[] mData = new char[dataSize - DATAHEADER - 1];
 
-                Array.Copy(data, DATAHEADER, mData, 0, dataSize - DATAHEADER);
+                Array.Copy(data, DATAHEADER, mData, 0, dataSize - DATAHEADER - 1);
                 return mData;
             }
 
