@@ -22,27 +22,34 @@ namespace NewObroRel.Tests
 			TcpListener gmServer = new TcpListener(IPAddress.Loopback, 0);
 			gmServer.Start();
 			string strPort = ((IPEndPoint)gmServer.LocalEndpoint).Port.ToString();
+			TcpListener closedServer = new TcpListener(IPAddress.Loopback, 0);
+			closedServer.Start();
+			string strClosedPort = ((IPEndPoint)closedServer.LocalEndpoint).Port.ToString();
+			closedServer.Stop();
 			using (MessageBoxes messageBoxes = new MessageBoxes())
 			{
 				FormAnnouncement formAnnouncement = FormAnnouncement.INSTANCE;
 				formAnnouncement.Show();
 				UserControlAnnouncement announcement = Ui.Get<UserControlAnnouncement>(formAnnouncement, "userControlAnnouncement1");
-				Ui.SetText(announcement, "textBoxIP", "127.0.0.1");
-				Ui.SetText(announcement, "textBoxPort", strPort);
-				Ui.Click(announcement, "buttonXPInsert");
+				foreach (string[] server in new[] { new[] { "gm-one", "15010" }, new[] { "127.0.0.1", strClosedPort }, new[] { "127.0.0.1", strPort } })
+				{
+					Ui.SetText(announcement, "textBoxIP", server[0]);
+					Ui.SetText(announcement, "textBoxPort", server[1]);
+					Ui.Click(announcement, "buttonXPInsert");
+				}
 				Ui.Click(announcement, "buttonXPConfirm");
-				Assert.Equal(new[] { "Saving Successfully" }, messageBoxes.Texts);
 
 				ArrayList arServers = new ArrayList();
 				Assert.True(ClassConfigData.INSTANCE.fileDecryptionToData(ClassConstData.ANNOUNCEMENTFILENAME, ref arServers));
-				Assert.Equal(new[] { "127.0.0.1@" + strPort }, arServers.ToArray());
+				Assert.Equal(new[] { "gm-one@15010", "127.0.0.1@" + strClosedPort, "127.0.0.1@" + strPort }, arServers.ToArray());
+				Assert.Equal(new[] { "Saving Successfully", "Failed Connecting gm-one", "Failed Connecting 127.0.0.1" }, messageBoxes.Texts);
 
 				Assert.True(formAnnouncement.IsDisposed);
 				formAnnouncement = FormAnnouncement.INSTANCE;
 				Assert.True(formAnnouncement.Visible);
 				announcement = Ui.Get<UserControlAnnouncement>(formAnnouncement, "userControlAnnouncement1");
 				ListView listView = Ui.Get<ListView>(announcement, "listViewIPList");
-				Assert.Equal(strPort, listView.Items[0].SubItems[1].Text);
+				Assert.Equal(strPort, listView.Items[2].SubItems[1].Text);
 
 				Assert.True(gmServer.Pending());
 				using (TcpClient connection = gmServer.AcceptTcpClient())

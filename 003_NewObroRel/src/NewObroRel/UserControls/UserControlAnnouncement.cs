@@ -80,6 +80,11 @@ namespace NewObroRel.UserControls
 				{
 					components.Dispose();
 				}
+				if(ClientSocket != null)
+				{
+					foreach (Socket socket in ClientSocket)
+						if (socket != null) socket.Close();
+				}
 			}
 			base.Dispose( disposing );
         }
@@ -462,7 +467,8 @@ namespace NewObroRel.UserControls
 
                     for (int iSocketIndex = 0; iSocketIndex < arConnectInformation.Count; iSocketIndex++)
                     {
-                        ClientSocket[iSocketIndex].BeginSend(byteSendPacket, 0, nPacketTotalSize, SocketFlags.None, new System.AsyncCallback(SendCallBack), ClientSocket[iSocketIndex]);
+                        if (ClientSocket[iSocketIndex].Connected)
+                            ClientSocket[iSocketIndex].BeginSend(byteSendPacket, 0, nPacketTotalSize, SocketFlags.None, new System.AsyncCallback(SendCallBack), ClientSocket[iSocketIndex]);
                     }
                 }
             }
@@ -471,7 +477,14 @@ namespace NewObroRel.UserControls
         {
             Socket sendSocket = (Socket)ar.AsyncState;
 
-            sendSocket.EndSend(ar);
+            try
+            {
+                sendSocket.EndSend(ar);
+            }
+            catch (Exception)
+            {
+                // the server dropped the connection
+            }
         }
 
         private void buttonXPDelete_Click(object sender, System.EventArgs e)
@@ -546,10 +559,10 @@ namespace NewObroRel.UserControls
                     arConnectInformation.Add(sArray);
 
                     ClientSocket[iIndex] = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Unspecified);
-                    IPAddress GMIpAdress = System.Net.IPAddress.Parse(sArray[0]);
 
                     try
                     {
+                        IPAddress GMIpAdress = System.Net.IPAddress.Parse(sArray[0]);
                         int portNumber = Convert.ToInt32(sArray[1]);
                         ClientSocket[iIndex].Connect(new IPEndPoint(GMIpAdress, portNumber));
                     }
