@@ -1,7 +1,8 @@
 // Stand-in for the Jet/Excel provider of System.Data.OleDb, which Mono does not implement (it throws even from the
 // finalizer of a never-opened OleDbConnection). Compiled into NewObroRel, where a type in source wins over the
-// framework's (warning CS0436). Only what UserControl_GiftManager uses: it answers "SELECT <columns> FROM [Sheet$]"
-// from the .xls named by the connection string's Data Source, first row as headers, through ExcelDataReader.
+// framework's (warning CS0436). Only what UserControl_GiftManager uses: Open refuses a file that is not a workbook, as
+// Jet does; it answers "SELECT <columns> FROM [Sheet$]" from the .xls named by the connection string's Data Source,
+// first row as headers, through ExcelDataReader.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -34,6 +35,8 @@ namespace System.Data.OleDb
 		{
 			if (!File.Exists(strDataSource))
 				throw new FileNotFoundException("Could not find file '" + strDataSource + "'.", strDataSource);
+			using (FileStream stream = File.Open(strDataSource, FileMode.Open, FileAccess.Read))
+				ExcelReaderFactory.CreateReader(stream).Dispose();
 		}
 
 		public void Close()

@@ -45,6 +45,12 @@ namespace NewObroRel.Tests
 				Assert.Equal("Gift Item User Count : 2\nGift Item is Spiky Hair", messageBoxes.Texts.Last());
 				Assert.Equal(1L, Convert.ToInt64(GameDb.Scalar("SELECT COUNT(*) FROM T_obrorel_gift_item WHERE ItemID = 2 AND User_Index_ID = 1002 AND SenderNickName = 'Administrator'")));
 				Assert.Equal(2L, Gifts("T_obrorel_gift_item", "ItemID", 2));
+
+				Ui.SetText(giftManager, "textBox_userIndexID", "player1");
+				Ui.Click(giftManager, "buttonXP_userAdd");
+				Ui.Click(giftManager, "buttonXPItemConfirm");
+				Assert.EndsWith("\nGift User Count : 2", messageBoxes.Texts.Last());
+				Assert.Equal(4L, Gifts("T_obrorel_gift_item", "ItemID", 2));
 			}
 		}
 
@@ -57,11 +63,15 @@ namespace NewObroRel.Tests
 			{
 				UserControl giftManager = Ui.Get<UserControl>(formGiftManager, "userControl_GiftManager1");
 				Ui.Get<RadioButton>(giftManager, "radioButton_UserID").Checked = true;
-				foreach (int nLoad in new[] { 1, 2 })
+				string strNotASheet = Path.Combine(Ui.NewWorkingFolder(), "users.xls");
+				File.WriteAllText(strNotASheet, "UserID\nplayer1\n");
+				foreach (string strFile in new[] { strNotASheet, strExcel, strExcel })
 				{
-					messageBoxes.OpenFileName = strExcel;
+					messageBoxes.OpenFileName = strFile;
 					Ui.Click(giftManager, "buttonXP_Load");
 				}
+				Assert.Single(messageBoxes.Texts);
+				messageBoxes.Texts.Clear();
 				ListView listViewUsers = Ui.Get<ListView>(giftManager, "listView_GiftUserList");
 				Assert.Equal(new[] { "1001", "1002", "1003" }, listViewUsers.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text).ToArray());
 

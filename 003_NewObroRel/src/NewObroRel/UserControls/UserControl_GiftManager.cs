@@ -602,7 +602,6 @@ namespace NewObroRel.UserControls
 				string strConnection;		
 				strConnection = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=\""+file+"\";Extended Properties=\"Excel 8.0;HDR=YES\"";
 				OleDbConnection myConnection = new OleDbConnection(strConnection);
-				myConnection.Open();
 
 				string strUserID;
 				string strIndexID;
@@ -610,6 +609,7 @@ namespace NewObroRel.UserControls
 
 				try
 				{
+					myConnection.Open();
 					if(radioButton_UserID.Checked)
 					{
 						strUserID = "SELECT UserID FROM [Sheet1$]";
@@ -661,6 +661,9 @@ namespace NewObroRel.UserControls
 				}
 				catch(Exception ex)
 				{
+					if(Reader != null)
+						Reader.Close();
+					myConnection.Close();
 					MessageBox.Show(ex.Message);
 				}
 				
@@ -711,6 +714,7 @@ namespace NewObroRel.UserControls
 			}
 			catch(Exception ex)
 			{
+				listView_GiftItemList.EndUpdate();
 				MessageBox.Show(ex.Message);
 			}
 		}
@@ -722,10 +726,10 @@ namespace NewObroRel.UserControls
 		/// </summary>
 		private void buttonXPItemConfirm_Click(object sender, System.EventArgs e)
 		{
+			int i = 0;
 			try
 			{
 				int itemid;
-				int i;
 
 				
 				if(radioButton_GiftItem.Checked)
@@ -760,9 +764,9 @@ namespace NewObroRel.UserControls
 					MessageBox.Show("Gift Music User Count : "+arUserList.Count.ToString()  +"\nGift Music is "+textBox_selectItem.Text);
 				}
 			}
-			catch
+			catch(Exception ex)
 			{
-				MessageBox.Show("Select Item/Music !");
+				MessageBox.Show(ex.Message + "\nGift User Count : " + i.ToString());
 			}
 		}
 		#endregion
@@ -924,6 +928,7 @@ namespace NewObroRel.UserControls
 						if(Convert.ToInt32(arUserList[i].ToString()) == Convert.ToInt32(Item.SubItems[1].Text))
 						{
 							arUserList.RemoveAt(i);		
+							break;
 						}
 					}
 
