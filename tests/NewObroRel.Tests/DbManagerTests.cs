@@ -88,6 +88,10 @@ namespace NewObroRel.Tests
 					Assert.Equal("1.21", Ui.Get<TextBox>(administrator, "textBox_GameVersion").Text);
 					Assert.Equal("3.05", Ui.Get<TextBox>(administrator, "textBox_PatchVersion").Text);
 					Assert.Equal("2.09", Ui.Get<TextBox>(administrator, "textBox_MusicVersion").Text);
+
+					Ui.SetText(administrator, "textBox_PatchVersion", "");
+					Ui.Click(administrator, "buttonXP_patchplus");
+					Assert.Equal(2, messageBoxes.Texts.Count);
 				}
 			}
 		}

@@ -805,75 +805,131 @@ namespace NewObroRel.UserControls
 
 		private void buttonXP_gameplus_Click(object sender, System.EventArgs e)
 		{
-			double	dVersion = Convert.ToDouble(this.textBox_GameVersion.Text);
+			try
+			{
+				double	dVersion = Convert.ToDouble(this.textBox_GameVersion.Text);
 
-			dVersion = dVersion + 0.01;
+				dVersion = dVersion + 0.01;
 
-			this.textBox_GameVersion.Text	= dVersion.ToString();
+				this.textBox_GameVersion.Text	= dVersion.ToString();
+			}
+			catch(Exception Ex)
+			{
+				MessageBox.Show(Ex.Message);
+			}
 		}
 
 		private void buttonXP_gameminus_Click(object sender, System.EventArgs e)
 		{
-			double	dVersion = Convert.ToDouble(this.textBox_GameVersion.Text);
+			try
+			{
+				double	dVersion = Convert.ToDouble(this.textBox_GameVersion.Text);
 
-			dVersion = dVersion - 0.01;
+				dVersion = dVersion - 0.01;
 
-			this.textBox_GameVersion.Text	= dVersion.ToString();
+				this.textBox_GameVersion.Text	= dVersion.ToString();
+			}
+			catch(Exception Ex)
+			{
+				MessageBox.Show(Ex.Message);
+			}
 		}
 
 		private void buttonXP_patchplus_Click(object sender, System.EventArgs e)
 		{
-			double	dVersion = Convert.ToDouble(this.textBox_PatchVersion.Text);
+			try
+			{
+				double	dVersion = Convert.ToDouble(this.textBox_PatchVersion.Text);
 
-			dVersion = dVersion + 0.01;
+				dVersion = dVersion + 0.01;
 
-			this.textBox_PatchVersion.Text	= dVersion.ToString();
+				this.textBox_PatchVersion.Text	= dVersion.ToString();
+			}
+			catch(Exception Ex)
+			{
+				MessageBox.Show(Ex.Message);
+			}
 		}
 
 		private void buttonXP_patchminus_Click(object sender, System.EventArgs e)
 		{
-			double	dVersion = Convert.ToDouble(this.textBox_PatchVersion.Text);
+			try
+			{
+				double	dVersion = Convert.ToDouble(this.textBox_PatchVersion.Text);
 
-			dVersion = dVersion - 0.01;
+				dVersion = dVersion - 0.01;
 
-			this.textBox_PatchVersion.Text	= dVersion.ToString();
+				this.textBox_PatchVersion.Text	= dVersion.ToString();
+			}
+			catch(Exception Ex)
+			{
+				MessageBox.Show(Ex.Message);
+			}
 		}
 
 		private void buttonXP_launchplus_Click(object sender, System.EventArgs e)
 		{
-			double	dVersion = Convert.ToDouble(this.textBox_LaunchVersion.Text);
+			try
+			{
+				double	dVersion = Convert.ToDouble(this.textBox_LaunchVersion.Text);
 
-			dVersion = dVersion + 0.01;
+				dVersion = dVersion + 0.01;
 
-			this.textBox_LaunchVersion.Text	= dVersion.ToString();
+				this.textBox_LaunchVersion.Text	= dVersion.ToString();
 
+			}
+			catch(Exception Ex)
+			{
+				MessageBox.Show(Ex.Message);
+			}
 		}
 
 		private void buttonXP_launchminus_Click(object sender, System.EventArgs e)
 		{
-			double	dVersion = Convert.ToDouble(this.textBox_LaunchVersion.Text);
+			try
+			{
+				double	dVersion = Convert.ToDouble(this.textBox_LaunchVersion.Text);
 
-			dVersion = dVersion - 0.01;
+				dVersion = dVersion - 0.01;
 
-			this.textBox_LaunchVersion.Text	= dVersion.ToString();
+				this.textBox_LaunchVersion.Text	= dVersion.ToString();
+			}
+			catch(Exception Ex)
+			{
+				MessageBox.Show(Ex.Message);
+			}
 		}
 
 		private void buttonXP_musicplus_Click(object sender, System.EventArgs e)
 		{
-			double	dVersion = Convert.ToDouble(this.textBox_MusicVersion.Text);
+			try
+			{
+				double	dVersion = Convert.ToDouble(this.textBox_MusicVersion.Text);
 
-			dVersion = dVersion + 0.01;
+				dVersion = dVersion + 0.01;
 			
-			this.textBox_MusicVersion.Text	= dVersion.ToString();
+				this.textBox_MusicVersion.Text	= dVersion.ToString();
+			}
+			catch(Exception Ex)
+			{
+				MessageBox.Show(Ex.Message);
+			}
 		}
 
 		private void buttonXP_musicminus_Click(object sender, System.EventArgs e)
 		{
-			double	dVersion = Convert.ToDouble(this.textBox_MusicVersion.Text);
+			try
+			{
+				double	dVersion = Convert.ToDouble(this.textBox_MusicVersion.Text);
 
-			dVersion = dVersion - 0.01;
+				dVersion = dVersion - 0.01;
 			
-			this.textBox_MusicVersion.Text	= dVersion.ToString();
+				this.textBox_MusicVersion.Text	= dVersion.ToString();
+			}
+			catch(Exception Ex)
+			{
+				MessageBox.Show(Ex.Message);
+			}
 		}
 
 		#endregion
