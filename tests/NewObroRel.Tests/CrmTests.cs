@@ -139,6 +139,17 @@ namespace NewObroRel.Tests
 				Assert.Equal("5. Black Jacket", Ui.Get<ComboBox>(userItem, "comboBoxJacket").Text);
 				Assert.Equal(new[] { "1", "4" }, Ui.Column(Ui.Get<ListView>(userItem, "listViewBagList"), 0));
 				Assert.Equal(4L, System.Convert.ToInt64(GameDb.Scalar("SELECT BAG2 FROM T_obrorel_item WHERE USER_INDEX_ID = 1002")));
+
+				GameDb.Execute("INSERT INTO T_obrorel_item_data (ID, NAME, KIND, VAL, GEM, MCASH, DESCRIBE) VALUES (99, 'AC\\DC Shirt', 19, 2, 0, 0, 'A shirt')");
+				Find(formCrm, "player2", false);
+				Menu(formCrm, "General");
+				Menu(formCrm, "Item");
+				GameDb.Execute("DELETE FROM T_obrorel_item_data WHERE ID = 99");
+				Ui.Get<ListView>(userItem, "listViewItemList").Items.Cast<ListViewItem>().First(item => item.Text == "Error Data").Checked = true;
+				Ui.Click(userItem, "buttonXPInsertBag");
+				Ui.Click(userItem, "buttonXPBagConfirm");
+				Assert.Equal("Error BAG List", messageBoxes.Texts.Last());
+				Assert.Equal(4L, System.Convert.ToInt64(GameDb.Scalar("SELECT BAG2 FROM T_obrorel_item WHERE USER_INDEX_ID = 1002")));
 			}
 		}
 

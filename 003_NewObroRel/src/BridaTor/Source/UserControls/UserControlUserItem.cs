@@ -1419,7 +1419,7 @@ namespace NewObroRel.UserControls
 			string strReadKind;
 			string strReadItemKind;
 			strReadKind = System.Convert.ToString ( nKind );
-			if ( refComboBox.Items.Count >= 2 ) return;
+			if ( refComboBox.Items.Contains ( "0. None" ) ) return;
 
 			//* Item Name이 비어있을 경우
 			refComboBox.Items.Add ( "0. None" );
@@ -1431,7 +1431,8 @@ namespace NewObroRel.UserControls
 				{
 					string strTemp = this.listViewItemList.Items[i].SubItems[0].Text + ". " + 
 						this.listViewItemList.Items[i].SubItems[1].Text;
-					refComboBox.Items.Add ( strTemp );
+					if ( !refComboBox.Items.Contains ( strTemp ) )
+						refComboBox.Items.Add ( strTemp );
 				}
 			}
 		}
@@ -1589,6 +1590,7 @@ namespace NewObroRel.UserControls
 			catch
 			{
 				MessageBox.Show ( this, "Error BAG List", "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return;
 			}
 			for ( int i = 0; i < 30 - this.listViewBagList.Items.Count; i ++ )
 				arUserBagList.Add ( 0 );
@@ -1627,11 +1629,13 @@ namespace NewObroRel.UserControls
 				if ( selectattritem==item.SubItems[0].Text )
 					tempcheck = 1; 
 			}
-			if ( tempcheck==0 )
+			if ( tempcheck==0 && this.listViewBagList.Items.Count == 30 )
+				MessageBox.Show ( this, "Maximum Item's Count is 30", "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
+			else if ( tempcheck==0 )
 			{
 				this.listViewBagList.Items.Insert ( this.listViewBagList.Items.Count, selectattritem.ToString(), 0 );
 				this.listViewBagList.Items[this.listViewBagList.Items.Count - 1].SubItems.Add ( this.textBoxRing.Text );
-				this.listViewBagList.Items[this.listViewBagList.Items.Count - 1].SubItems.Add ( "Attributive Item(Ring)" );
+				this.listViewBagList.Items[this.listViewBagList.Items.Count - 1].SubItems.Add ( "Attributive Item (Ring)" );
 				this.listViewBagList.Items[this.listViewBagList.Items.Count - 1].SubItems.Add ( "Commonness" );
 				listViewBagList.Update ();
 			}
@@ -1673,7 +1677,6 @@ namespace NewObroRel.UserControls
 					ListViewItem listitem = new ListViewItem ( new string[] { reader["ItemID"].ToString(), reader["ItemName"].ToString() }, -1 );
 					this.listViewSetItemDesc.Items.AddRange ( new ListViewItem[] { listitem } );
 				}
-				listViewSetItemDesc.EndUpdate ();
 			}
 			catch ( System.Exception e )
 			{
@@ -1681,6 +1684,7 @@ namespace NewObroRel.UserControls
 			}
 			finally
 			{
+				listViewSetItemDesc.EndUpdate ();
 				if ( reader != null ) reader.Close ();
 			}
 		}
