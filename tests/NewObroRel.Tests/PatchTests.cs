@@ -54,6 +54,7 @@ namespace NewObroRel.Tests
 				Assert.Null(GridRow(patch, "GridItemDBList", "999"));
 
 				OpenFile(messageBoxes, patch, "button_ItemFileOpen", strFile);
+				Assert.Single(Ui.Get<ListView>(patch, "listView_ItemFileList").Items);
 				Ui.Click(patch, "button_ItemUpdate");
 				Assert.Single(messageBoxes.Texts);
 				Assert.Equal(1L, Convert.ToInt64(GameDb.Scalar("SELECT COUNT(*) FROM T_obrorel_item_data WHERE ID = 601")));

@@ -354,10 +354,12 @@ namespace NewObroRel.UserControls
 			if (openfiledialog1.ShowDialog() == DialogResult.OK)   
 			{
 				textBox_ItemFilePath.Text = openfiledialog1.FileName;
+				listView_ItemFileList.Items.Clear();
 				byte[] bytes;
 				FilePath = openfiledialog1.FileName;
 				this.ItemFileDataLoad = new ClassItemFileLoad(FilePath);   
 				ItemFileDataLoad.getItemDataAll(ref CItemData, ref dwTotal);
+				ItemFileDataLoad.itemFileClose();
 				
 				for(int i = 0; i < dwTotal-1; i++)
 				{
@@ -383,6 +385,7 @@ namespace NewObroRel.UserControls
 					listView_ItemFileList.Items[i].SubItems.Add(System.Text.Encoding.GetEncoding(Components.ComponentDataBaseConnection.INSTANCE.SetLanguageEncoding()).GetString(bytes));
 				}
 			}
+			openfiledialog1.Dispose();
 		}
 	}
 }

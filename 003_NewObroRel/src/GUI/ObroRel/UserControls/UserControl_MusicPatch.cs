@@ -320,17 +320,22 @@ namespace NewObroRel.UserControls
 			dwTotal = 0;
 			textBox_MusicFilePath.Text = openfiledialog1.FileName;
 			listView_MusicFileList.Items.Clear();
+			ClassMusicFileLoad MusicFileDataLoad = null;
 			try
 			{
-				ClassMusicFileLoad MusicFileDataLoad = new ClassMusicFileLoad(openfiledialog1.FileName);
+				MusicFileDataLoad = new ClassMusicFileLoad(openfiledialog1.FileName);
 				MusicFileDataLoad.getMusicDataAll(ref CMusicData, ref CAddMusicData, ref dwTotal);
-				MusicFileDataLoad.musicFileClose();
 			}
 			catch (Exception exception)
 			{
 				dwTotal = 0;
 				MessageBox.Show(exception.Message);
 				return;
+			}
+			finally
+			{
+				if (MusicFileDataLoad != null)
+					MusicFileDataLoad.musicFileClose();
 			}
 
 			listView_MusicFileList.BeginUpdate();

@@ -319,17 +319,22 @@ namespace NewObroRel.UserControls
 			dwTotal = 0;
 			textBox_SetItemFilePath.Text = openfiledialog1.FileName;
 			listView_SetItemFileList.Items.Clear();
+			ClassSetItemFileLoad SetItemFileDataLoad = null;
 			try
 			{
-				ClassSetItemFileLoad SetItemFileDataLoad = new ClassSetItemFileLoad(openfiledialog1.FileName);
+				SetItemFileDataLoad = new ClassSetItemFileLoad(openfiledialog1.FileName);
 				SetItemFileDataLoad.getSetItemDataAll(ref CSetItemData, ref dwTotal);
-				SetItemFileDataLoad.setItemFileClose();
 			}
 			catch (Exception exception)
 			{
 				dwTotal = 0;
 				MessageBox.Show(exception.Message);
 				return;
+			}
+			finally
+			{
+				if (SetItemFileDataLoad != null)
+					SetItemFileDataLoad.setItemFileClose();
 			}
 
 			listView_SetItemFileList.BeginUpdate();
