@@ -468,7 +468,10 @@ namespace NewObroRel.UserControls
 			{
 				// 저장에 문제가 잇다
 				MessageBox.Show(this, "Error Save Files", "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				this.listViewCurrentUser.Items.Remove(lvItems);
+				return;
 			}
+			arDelUser.Remove(textBoxRegisterUserID.Text);
 			arUserID.Add(textBoxRegisterUserID.Text);
 			arUserPwd.Add(textBoxPwd.Text);
 			arAuth.Add(comboBoxAuth.Text);
@@ -485,6 +488,13 @@ namespace NewObroRel.UserControls
 				for(int i=0;i<nCountDel;i++)
 				{
 					arDelUser.Add(listViewCurrentUser.CheckedItems[0].SubItems[0].Text);
+					int nDelIndex								= arUserID.IndexOf(listViewCurrentUser.CheckedItems[0].SubItems[0].Text);
+					if(nDelIndex != -1)
+					{
+						arUserID.RemoveAt(nDelIndex);
+						arUserPwd.RemoveAt(nDelIndex);
+						arAuth.RemoveAt(nDelIndex);
+					}
 					listViewCurrentUser.Items.Remove(listViewCurrentUser.CheckedItems[0]);
 				}
 			}
