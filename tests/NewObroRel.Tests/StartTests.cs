@@ -79,11 +79,18 @@ namespace NewObroRel.Tests
 			ComponentDataBaseConnection.INSTANCE.InitConnectionString();
 			Assert.True(ComponentDataBaseConnection.INSTANCE.CanConnect());
 
+			using (MessageBoxes messageBoxes = new MessageBoxes())
 			using (FormDBConnectionSetting formSetting = FormDBConnectionSetting.INSTANCE)
 			{
 				UserControlSettingDBConnection userControl = Ui.Get<UserControlSettingDBConnection>(formSetting, "userControlSettingDBConnection1");
 				formSetting.Show();
 				Assert.Equal(GameDb.Database, Ui.Get<TextBox>(userControl, "textBoxDatabase").Text);
+
+				Assert.True(ComponentDataBaseConnection.INSTANCE.Connect());
+				Ui.Click(userControl, "buttonXPSave");
+				Assert.Equal(new[] { "Connection Success" }, messageBoxes.Texts);
+				Assert.True(ComponentDataBaseConnection.INSTANCE.ISCONNECT);
+				ComponentDataBaseConnection.INSTANCE.DisConnect();
 			}
 		}
 
@@ -116,7 +123,21 @@ namespace NewObroRel.Tests
 				Assert.Single(listView.Items);
 				Assert.Equal("operator1", listView.Items[0].SubItems[0].Text);
 				Assert.Equal("2. CRM Tool", listView.Items[0].SubItems[1].Text);
+				listView.Items[0].Checked = true;
+				Ui.Click(userControl, "buttonXPDeleteUser");
+				foreach (string strUser in new[] { "operator1", "operator2" })
+				{
+					Ui.SetText(userControl, "textBoxRegisterUserID", strUser);
+					Ui.SetText(userControl, "textBoxPwd", "secret");
+					Ui.SetText(userControl, "textBoxRePwd", "secret");
+					Ui.Get<ComboBox>(userControl, "comboBoxAuth").SelectedIndex = 1;
+					Ui.Click(userControl, "buttonXPRegister");
+				}
 				FormRegister.INSTANCE.Close();
+
+				ArrayList arUsers = new ArrayList();
+				Assert.True(ClassLibraryRENREVEL.Utility.ClassConfigData.INSTANCE.fileDecryptionToData(ClassConstData.LOGINUSERFILENAME, ref arUsers));
+				Assert.Equal(new[] { "2", "operator1\\secret\\2. CRM Tool", "operator2\\secret\\2. CRM Tool" }, arUsers.ToArray());
 
 				GameDb.Use();
 				using (FormMain formMain = new FormMain())

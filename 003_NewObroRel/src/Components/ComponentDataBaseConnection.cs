@@ -1216,6 +1216,10 @@ namespace NewObroRel.Components
 		/// 
 		internal void InitConnectionString()
 		{
+			// 연결되어 있으면 닫고 새 정보로 다시 연결한다
+			bool bReConnect = (sqlConnectionGameDB.State == ConnectionState.Open);
+			if (bReConnect)
+				sqlConnectionGameDB.Close();
 			string strTemp1 = "packet size = 4096;";
 			string strTemp2 = "data source = \"" + strDBIP + "\";";
 			string strTemp3 = "user id = " + strUserID + ";";
@@ -1224,6 +1228,8 @@ namespace NewObroRel.Components
 			string strTemp6 = "persist security info=False";
 
 			sqlConnectionGameDB.ConnectionString = strTemp1 + strTemp2 + strTemp3 + strTemp4 + strTemp5+strTemp6 ;
+			if (bReConnect)
+				Connect();
 		}
 		/// <summary>
 		///  디비 연결이 되어 있는지?
@@ -1274,6 +1280,9 @@ namespace NewObroRel.Components
 		/// </summary>	
 		internal bool CanConnect()
 		{
+			// 이미 연결되어 있다
+			if (sqlConnectionGameDB.State == ConnectionState.Open)
+				return (true);
 			try
 			{
 				sqlConnectionGameDB.Open();
