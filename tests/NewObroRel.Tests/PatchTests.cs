@@ -58,6 +58,12 @@ namespace NewObroRel.Tests
 				Ui.Click(patch, "button_ItemUpdate");
 				Assert.Single(messageBoxes.Texts);
 				Assert.Equal(1L, Convert.ToInt64(GameDb.Scalar("SELECT COUNT(*) FROM T_obrorel_item_data WHERE ID = 601")));
+
+				string strTruncated = Path.Combine(Path.GetDirectoryName(strFile), "truncated_item.dat");
+				File.WriteAllBytes(strTruncated, File.ReadAllBytes(strFile).Take(40).ToArray());
+				OpenFile(messageBoxes, patch, "button_ItemFileOpen", strTruncated);
+				Assert.Equal(2, messageBoxes.Texts.Count);
+				Assert.Empty(Ui.Get<ListView>(patch, "listView_ItemFileList").Items);
 			}
 		}
 

@@ -358,8 +358,19 @@ namespace NewObroRel.UserControls
 				byte[] bytes;
 				FilePath = openfiledialog1.FileName;
 				this.ItemFileDataLoad = new ClassItemFileLoad(FilePath);   
-				ItemFileDataLoad.getItemDataAll(ref CItemData, ref dwTotal);
-				ItemFileDataLoad.itemFileClose();
+				try
+				{
+					ItemFileDataLoad.getItemDataAll(ref CItemData, ref dwTotal);
+				}
+				catch (Exception exception)
+				{
+					dwTotal = 0;
+					MessageBox.Show(exception.Message);
+				}
+				finally
+				{
+					ItemFileDataLoad.itemFileClose();
+				}
 				
 				for(int i = 0; i < dwTotal-1; i++)
 				{
