@@ -14,6 +14,6 @@ class Program
 		int nSize = 0;
 		int nID = 0;
 		char[] unpacked = scrMsgUtil.receiveMsgUnPack_obrorel(message, ref nSize, ref nID);
-		Console.WriteLine("size: " + nSize + ", id: " + nID + ", data: " + new string(unpacked).TrimEnd('\0'));
+		Console.WriteLine("size: " + nSize + ", id: " + nID + ", data: " + new string(unpacked));
 	}
 }
