@@ -1,7 +1,7 @@
 // Example of 001 FileManager: writes a list of settings to ./settings.txt and reads it back.
 using System;
 using System.Collections;
-using ClassLibraryPRILALIA.FileManager;
+using ClassLibrarySCR.FileManager;
 
 class Program
 {

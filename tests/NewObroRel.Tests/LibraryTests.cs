@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Text;
-using ClassLibraryPRILALIA.FileManager;
+using ClassLibrarySCR.FileManager;
 using ClassLibraryRENREVEL.Utility;
 using scr_Net_Lib.scrMsgUtil;
 using Xunit;

@@ -1,7 +1,7 @@
 using System.IO;
 using System.Collections;
 
-namespace ClassLibraryPRILALIA.FileManager
+namespace ClassLibrarySCR.FileManager
 {
 	public class ClassFileReadWrite
 	{
