@@ -22,7 +22,7 @@ namespace ClassLibrarySCR.FileManager
 		public bool fileWrite(string FILENAME, ref ArrayList arSettingList)
 		{   
 			string FILEPATH 	= "./" + FILENAME.ToString() + ".txt";			
-			System.IO.FileInfo 	fi 		= new System.IO.FileInfo(FILEPATH.ToString());
+			System.IO.FileInfo 	fi 		= new System.IO.FileInfo(FILEPATH);
 			System.IO.StreamWriter 	sWriter = fi.CreateText();
 			bool ret = false;				
 
@@ -49,21 +49,20 @@ namespace ClassLibrarySCR.FileManager
 			string FILEPATH	= "./" + FILENAME.ToString() + ".txt";
 			if(File.Exists(FILEPATH)) 
 			{
-				using(FileStream fileStream = new FileStream(FILEPATH.ToString(), FileMode.Open, FileAccess.Read, FileShare.None))
+				using(FileStream fileStream = new FileStream(FILEPATH, FileMode.Open, FileAccess.Read, FileShare.None))
 				{
 					using(StreamReader sr = new StreamReader(fileStream))
 					{
 						while ((strLine = sr.ReadLine()) != null)
-							arSettingList.Add(strLine.ToString());
+							arSettingList.Add(strLine);
 						ret = true;
 					}
 				}
 			}
 			else 
 			{				 
-				using(FileStream fileStream = new FileStream(FILEPATH.ToString(), FileMode.OpenOrCreate, FileAccess.Write))
+				using(FileStream fileStream = new FileStream(FILEPATH, FileMode.OpenOrCreate, FileAccess.Write))
 				{
-					StreamWriter sw = new StreamWriter(fileStream);				
 					ret = true;
 				}
 			}
