@@ -5,7 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
-using ClassLibraryRENREVEL.Utility;
+using ClassLibrarySCR.Utility;
 using NewObroRel.ConstData;
 using NewObroRel.Forms;
 using NewObroRel.UserControls;

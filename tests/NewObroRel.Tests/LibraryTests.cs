@@ -3,7 +3,7 @@ using System.Collections;
 using System.IO;
 using System.Text;
 using ClassLibrarySCR.FileManager;
-using ClassLibraryRENREVEL.Utility;
+using ClassLibrarySCR.Utility;
 using scr_Net_Lib.scrMsgUtil;
 using Xunit;
 

@@ -136,7 +136,7 @@ namespace NewObroRel.Tests
 				FormRegister.INSTANCE.Close();
 
 				ArrayList arUsers = new ArrayList();
-				Assert.True(ClassLibraryRENREVEL.Utility.ClassConfigData.INSTANCE.fileDecryptionToData(ClassConstData.LOGINUSERFILENAME, ref arUsers));
+				Assert.True(ClassLibrarySCR.Utility.ClassConfigData.INSTANCE.fileDecryptionToData(ClassConstData.LOGINUSERFILENAME, ref arUsers));
 				Assert.Equal(new[] { "2", "operator1\\secret\\2. CRM Tool", "operator2\\secret\\2. CRM Tool" }, arUsers.ToArray());
 
 				GameDb.Use();

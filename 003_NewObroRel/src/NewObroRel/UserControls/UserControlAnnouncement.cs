@@ -11,7 +11,7 @@ namespace NewObroRel.UserControls
     using System.Net;
     using System.Net.Sockets;
     using Crownwood.Magic.Controls;
-    using ClassLibraryRENREVEL.Utility;
+    using ClassLibrarySCR.Utility;
     /// <summary>
     /// Summary description for UserControlAnnouncement.
     /// </summary>

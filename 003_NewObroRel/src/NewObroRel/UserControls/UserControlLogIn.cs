@@ -150,7 +150,7 @@ namespace NewObroRel.UserControls
 		private static int RegisteredUserLevel(string strUserID, string strPassword)
 		{
 			System.Collections.ArrayList arUser = new System.Collections.ArrayList();
-			if(ClassLibraryRENREVEL.Utility.ClassConfigData.INSTANCE.fileDecryptionToData(ClassConstData.LOGINUSERFILENAME, ref arUser) == false)
+			if(ClassLibrarySCR.Utility.ClassConfigData.INSTANCE.fileDecryptionToData(ClassConstData.LOGINUSERFILENAME, ref arUser) == false)
 				return ClassConstData.AUTHRESULTNOTEXISTS;
 			for(int i=1;i<arUser.Count;i++)
 			{

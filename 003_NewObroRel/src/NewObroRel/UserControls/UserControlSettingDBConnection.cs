@@ -3,7 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ClassLibraryRENREVEL.Utility;
+using ClassLibrarySCR.Utility;
 using NewObroRel.Components;
 using NewObroRel.ConstData;
 

@@ -379,7 +379,7 @@ namespace NewObroRel.UserControls
 				this.buttonXPAdminConfirm.Enabled		= false;
 				// 저장된 User 정보를 읽어온다.
 				System.Collections.ArrayList arCurrentUser					= new System.Collections.ArrayList();
-				if(ClassLibraryRENREVEL.Utility.ClassConfigData.INSTANCE.fileDecryptionToData("userInformation.dat", ref arCurrentUser) == true)
+				if(ClassLibrarySCR.Utility.ClassConfigData.INSTANCE.fileDecryptionToData("userInformation.dat", ref arCurrentUser) == true)
 				{
 					int nIndex;
 					string[] stSep				= new string[3];
@@ -464,7 +464,7 @@ namespace NewObroRel.UserControls
 			// User Name
 			// User Password
 			// User Authority
-			if(ClassLibraryRENREVEL.Utility.ClassConfigData.INSTANCE.dataEncryptioinToFile("userInformation.dat", ref arExportUser) != true)
+			if(ClassLibrarySCR.Utility.ClassConfigData.INSTANCE.dataEncryptioinToFile("userInformation.dat", ref arExportUser) != true)
 			{
 				// 저장에 문제가 잇다
 				MessageBox.Show(this, "Error Save Files", "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);

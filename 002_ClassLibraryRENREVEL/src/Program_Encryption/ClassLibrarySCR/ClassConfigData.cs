@@ -3,7 +3,7 @@ using System.IO;
 using System.Collections;
 using System.Security.Cryptography;
 
-namespace ClassLibraryRENREVEL.Utility
+namespace ClassLibrarySCR.Utility
 {
     /// <summary>
     /// ClassConfigData에 대한 요약 설명입니다.
