@@ -113,8 +113,7 @@ namespace ClassLibrarySCR.Utility
                     byteData = null;
                 }
             }
-            catch (Exception e) {
-                string strMessage = e.Message;
+            catch {
                 fs.Close();
                 return false;
             }
