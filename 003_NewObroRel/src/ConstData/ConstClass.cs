@@ -445,12 +445,12 @@ namespace NewObroRel.ConstData
             ReadUInt32();
             ReadUInt32();
             ReadByte();
-            int nameLender = 0;
-            nameLender = ReadInt32();
-            ReadBytes(nameLender);
-            int descLender = 0;
-            descLender = ReadInt32();
-            ReadBytes(descLender);
+            int nameLength = 0;
+            nameLength = ReadInt32();
+            ReadBytes(nameLength);
+            int descLength = 0;
+            descLength = ReadInt32();
+            ReadBytes(descLength);
 
             for (int i = 0; i < 42; i++)
             {
@@ -568,30 +568,22 @@ namespace NewObroRel.ConstData
             //	 unsigned long setitemID;
             setItemDataLoad.setItem_ID = ReadUInt32();
             //	 byte	    planet;		/* 1 ~ 15 */
-            byte tempSetItemPlanet = ReadByte();
-            setItemDataLoad.planet = tempSetItemPlanet & 0x7fu;
+            setItemDataLoad.planet = ReadByte() & 0x7fu;
 
 
             //	byte		sex;		/* 01 남 10 여 ?? : Int Ken Jambo Hi JM 11 */
-            byte sexGarbage = ReadByte();
-            uint temp = 0;
-            temp = (uint)((uint)sexGarbage >> 6);
-
-            setItemDataLoad.sex = temp.ToString();
+            setItemDataLoad.sex = (ReadByte() >> 6).ToString();
 
 
             //	byte		DiscountRate;	/* 개별 상품 설정시 할인율 default(%) */
-            float garbage1 = ReadByte();
-            setItemDataLoad.fDisCountRate = (garbage1 / 100);
+            setItemDataLoad.fDisCountRate = ReadByte() / 100f;
 
             //	byte		ElementCount;
             setItemDataLoad.bElementCount = ReadByte();
 
 
             //	byte	    isGemPrice;	/* 보석 /캐쉬 */
-            byte garbage = ReadByte();
-            uint garbage2 = System.Convert.ToUInt32(garbage);
-            setItemDataLoad.bIsGemPrice = garbage2;
+            setItemDataLoad.bIsGemPrice = ReadByte();
 
 
 
