@@ -1220,7 +1220,7 @@ namespace NewObroRel.Components
 			bool bReConnect = (sqlConnectionGameDB.State == ConnectionState.Open);
 			if (bReConnect)
 				sqlConnectionGameDB.Close();
-			string strTemp1 = "packet size = 4096;";
+			string strTemp1 = "packet size = " + ClassConstData.DBPACKETSIZE + ";";
 			string strTemp2 = "data source = \"" + strDBIP + "\";";
 			string strTemp3 = "user id = " + strUserID + ";";
 			string strTemp4 = "password = " + strUserPwd + ";";

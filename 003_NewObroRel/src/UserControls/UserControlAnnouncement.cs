@@ -461,7 +461,7 @@ namespace NewObroRel.UserControls
                     System.Buffer.BlockCopy(nPacketTotalLength, 0, byteSendPacket, 0, 2);
                     System.Buffer.BlockCopy(nPacketID, 0, byteSendPacket, 2, 2);
                     System.Text.Encoding.Default.GetBytes(
-                        sPacketAnnounceMessage[0].ToString(), 0, sPacketAnnounceMessage[0].Length, byteSendPacket, 4);
+                        sPacketAnnounceMessage[0].ToString(), 0, sPacketAnnounceMessage[0].Length, byteSendPacket, PACKET_DEFAULT_SIZE);
 
                     nPacketTotalSize = nPacketTotalLength[0];
 

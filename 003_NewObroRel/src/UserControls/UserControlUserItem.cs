@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
 using System.Security;
+using NewObroRel.ConstData;
 
 namespace NewObroRel.UserControls
 {
@@ -1393,7 +1394,7 @@ namespace NewObroRel.UserControls
 				}
 				if ( bTempKey == false )
 				{
-					if ( listViewBagList.Items.Count == 30 )
+					if ( listViewBagList.Items.Count == ClassConstData.ITEMBAGCOUNT )
 					{
 						MessageBox.Show ( this, "Maximum Item's Count is 30", "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					}
@@ -1592,7 +1593,7 @@ namespace NewObroRel.UserControls
 				MessageBox.Show ( this, "Error BAG List", "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return;
 			}
-			for ( int i = 0; i < 30 - this.listViewBagList.Items.Count; i ++ )
+			for ( int i = 0; i < ClassConstData.ITEMBAGCOUNT - this.listViewBagList.Items.Count; i ++ )
 				arUserBagList.Add ( 0 );
 			if ( NewObroRel.Components.ComponentDataBaseConnection.INSTANCE.UpdateUserBag ( this.nUserIndexID, ref arUserBagList ) == false )
 			{
@@ -1629,7 +1630,7 @@ namespace NewObroRel.UserControls
 				if ( selectattritem==item.SubItems[0].Text )
 					tempcheck = 1; 
 			}
-			if ( tempcheck==0 && this.listViewBagList.Items.Count == 30 )
+			if ( tempcheck==0 && this.listViewBagList.Items.Count == ClassConstData.ITEMBAGCOUNT )
 				MessageBox.Show ( this, "Maximum Item's Count is 30", "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			else if ( tempcheck==0 )
 			{
